@@ -24,9 +24,9 @@ public partial class QuizLanguage : MonoBehaviour {
 
 	/// <summary>
 	/// Static initialisers run in textual order, so this must stay above the arrays sized by it;
-	/// (int)FRENCH is 6, giving columns English through GERMAN.
+	/// (int)MAX_TEMP is 6, giving columns English through _6_FRENCH.
 	/// </summary>
-	public static Language MAXLANGUAGE = Language.FRENCH;
+	public static Language MAXLANGUAGE = Language.MAX_TEMP;
 
 	/// <summary>
 	/// One row per question or answer string, one column per language below MAXLANGUAGE.
@@ -34,8 +34,6 @@ public partial class QuizLanguage : MonoBehaviour {
 	public static string[,] normalQuestionlocalisedTextArray = new string[NUMQA, (int)MAXLANGUAGE];               // stores the text of all Q&A from the text file
 	public static string[,] dailyQuestionlocalisedTextArray = new string[NUMDAILYQA, (int)MAXLANGUAGE];               // stores the text of all Q&A from the text file
 
-	public enum Language {English, Chinese, Korean, Japan, SPANISH, GERMAN, FRENCH, BAUGE, MAX};
-	
 	public static Language languageUsed = Language.English;                // saveable
 	public static Language recommendedLanguage = Language.English;          // not saveable
 		
@@ -85,14 +83,6 @@ public partial class QuizLanguage : MonoBehaviour {
 	//-------------------------------------------------------------
 	// Font data (we don't want to do a lookup each time)
 	//-------------------------------------------------------------
-	
-	public enum FontSizes
-	{
-		Small,
-		Medium,
-		Large,
-		MAX
-	}
 	
 	public static FontSizes fontSizeUsed = FontSizes.Small;
 	/// <summary>

@@ -5,11 +5,6 @@ using Prime31;
 
 public partial class QuizScript : MonoBehaviour
 {
-    /// <summary>
-    /// The long-pause reset puts this back to WAIT_FOR_PRESS.
-    /// </summary>
-    private static QuizScript.RewardState rewardState;
-
     //Setting wantedState intiiates exit transition
     public static void SetWantedQuizState(NewQuizState state)
     {
