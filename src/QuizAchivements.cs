@@ -631,10 +631,10 @@ public class QuizAchivements : MonoBehaviour
         if (newPouch > difference && newPouch > achivementLevelsDone[(int)type])
         {
             // Turns category and claimed tier into a badge offset. For example, Level (3) with 2
-            // tiers claimed gives 3 × 6 + 2 = 20 past Badge_1_Coin_Icon.
+            // tiers claimed gives 3 × 6 + 2 = 20 past BADGE_ACHIEVEMENTS_1_COINSEARNED_1.
             int nextlevel = (int)type * (int)ACHIEVEMENTLEVELMAX + difference;
             QuizScript.Badges badge;
-            badge = (QuizScript.Badges)((int)QuizScript.Badges.Badge_1_Coin_Icon + (int)nextlevel);
+            badge = (QuizScript.Badges)((int)QuizScript.Badges.BADGE_ACHIEVEMENTS_1_COINSEARNED_1 + (int)nextlevel);
             DoRewardAchievementAmount(type, reward, difference + 1, badge);
             QuizScript.GivePlayerBadge(badge);
             QuizScript.GenerateBadgesGained();

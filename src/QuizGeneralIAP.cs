@@ -375,19 +375,19 @@ public class QuizGeneralIAP : MonoBehaviour
 		switch (type)
 		{	
 			case purchaseType.COINS_800:
-				QuizScript.GivePlayerCoins((int)800, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+				QuizScript.GivePlayerCoins((int)800, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 				QuizScript.FlagPurchaseEvent("Coins_1K");
 				DoPurchaseRewardFlurryEvents(type, "Coins_1K");
 				break;
 			
 			case purchaseType.COINS_3100:
-		        QuizScript.GivePlayerCoins((int)3100, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+		        QuizScript.GivePlayerCoins((int)3100, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 				QuizScript.FlagPurchaseEvent("Coins_3.6K");
 				DoPurchaseRewardFlurryEvents(type, "Coins_3.6K");
 				break;
 			
 			case purchaseType.COINS_20000:
-		        QuizScript.GivePlayerCoins((int)20000, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+		        QuizScript.GivePlayerCoins((int)20000, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 				QuizScript.FlagPurchaseEvent("Coins_20K");
 				DoPurchaseRewardFlurryEvents(type, "Coins_20K");
 				break;
@@ -835,21 +835,21 @@ public class QuizGeneralIAP : MonoBehaviour
 	                        Dictionary<string, string> articleParams = new Dictionary<string, string>();
 	                        articleParams.Add("Type",purchaseStrings[(int)purchaseType.COINS_800]);
 	                        FlurryEvents.FlurryLogEvents( FlurryEvents.flurryEventId.IAP_Consumed.ToString(), articleParams ); 
-							QuizScript.GivePlayerCoins((int)4000, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+							QuizScript.GivePlayerCoins((int)4000, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 						}
 						else if (purchases[currentPurchaseCount].productId == (purchaseStrings[(int)purchaseType.COINS_3100]))
 						{
 	                        Dictionary<string, string> articleParams = new Dictionary<string, string>();
 	                        articleParams.Add("Type",purchaseStrings[(int)purchaseType.COINS_3100]);
 	                        FlurryEvents.FlurryLogEvents( FlurryEvents.flurryEventId.IAP_Consumed.ToString(), articleParams ); 
-							QuizScript.GivePlayerCoins((int)10000, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+							QuizScript.GivePlayerCoins((int)10000, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 						}
 						else if (purchases[currentPurchaseCount].productId == (purchaseStrings[(int)purchaseType.COINS_20000]))
 						{
 	                        Dictionary<string, string> articleParams = new Dictionary<string, string>();
 	                        articleParams.Add("Type",purchaseStrings[(int)purchaseType.COINS_20000]);
 	                        FlurryEvents.FlurryLogEvents( FlurryEvents.flurryEventId.IAP_Consumed.ToString(), articleParams ); 
-							QuizScript.GivePlayerCoins((int)20000, QuizLanguage.localisedTextArray[(int)QuizLanguage.LOCALISE.COINS_IAP_TEXT, (int)QuizLanguage.languageUsed]);
+							QuizScript.GivePlayerCoins((int)20000, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BOUGHTCOINS, (int)QuizLanguage.languageUsed]);
 						}
 						{
 							purchases.RemoveAt(currentPurchaseCount);	

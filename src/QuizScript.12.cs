@@ -83,9 +83,9 @@ public partial class QuizScript : MonoBehaviour {
 			// The reward is chosen up front, when the spin starts. The two done flags are reset so
 			// the award and its sound can play again for this roll.
 			rewardbadge = RollOnBadges();
-			this.doneGiveBadge = false;
-			this.doneBadgeBing = false;
-			this.PlayMenuClickSound();
+			doneGiveBadge = false;
+			doneBadgeBing = false;
+			PlayMenuClickSound();
 			SetTutorialFlag2(29);
 
 			SetTutorialFlag(17);
@@ -385,14 +385,14 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			if (optionsBarState == OptionsBarState.OPENING)
 			{
-				if (!this.GetTutorialFlag2(5))
+				if (!GetTutorialFlag2(5))
 				{
-					this.SetTutorialFlag2(5);
+					SetTutorialFlag2(5);
 				}
 				// The slide moves at 5 units per second, so a full open or close across the -1 to
 				// 0 range takes 0.2 s.
-				this.optionTimer += Time.deltaTime * 5f;
-				optionsStatePosition = this.optionTimer;
+				optionTimer += Time.deltaTime * 5f;
+				optionsStatePosition = optionTimer;
 				// The position is clamped at 0 (fully open) so that a large frame delta cannot
 				// push the bar past its resting place.
 				if (optionsStatePosition >= 0f)
@@ -425,7 +425,7 @@ public partial class QuizScript : MonoBehaviour {
 					// badge tokens and new badges.
 					int badgenewscount = this.IsNewsAvailable(QuizScript.newsType.ANY) + 
 						playerdata.newsBadgeTokensGained + 
-							this.GetNewsBadgeCount();
+							GetNewsBadgeCount();
 					if(badgenewscount > 0)
 					{
 						GUI.color = colourNewsHighlight;
@@ -466,7 +466,7 @@ public partial class QuizScript : MonoBehaviour {
 				
 				//Formatted Coins
 				
-				double displaycoins = this.playerdata.coins;
+				double displaycoins = playerdata.coins;
 				// Counts of 1000 and above are shown in thousands, rounded to two places. For
 				// example, 12345 coins becomes 12.35 and is displayed as "12.35k".
 				if(displaycoins >= 1000)
@@ -521,7 +521,7 @@ public partial class QuizScript : MonoBehaviour {
 				
 				// The badge-machine badge adds new tokens to new badges, which matches the marker
 				// shown on the badge machine page.
-				int badgenews2 = playerdata.newsBadgeTokensGained + this.GetNewsBadgeCount();
+				int badgenews2 = playerdata.newsBadgeTokensGained + GetNewsBadgeCount();
 				if(badgenews2 > 0)
 				{
 					GUI.color = colourNewsHighlight;
@@ -555,8 +555,8 @@ public partial class QuizScript : MonoBehaviour {
 				if (GUI.Button(new Rect(Screen.width * 0f - buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7] / 2f, Screen.height * 1f  - buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7] / 2f + offsetsPosY[29],buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7],buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7]), string.Empty, questionButtonInvisStyle))
 				{
 					optionsBarState = OptionsBarState.OPENING;
-					this.DoButtonScaleSetup(11, true);
-					this.PlayMenuClickSound();
+					DoButtonScaleSetup(11, true);
+					PlayMenuClickSound();
 					// Opening starts the slide from -1 (off-screen). Closing, further down, starts
 					// it from 0.
 					optionTimer = -1;
@@ -572,7 +572,7 @@ public partial class QuizScript : MonoBehaviour {
 						SetWantedQuizState(NewQuizState.STORE_PAGE);
 						FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PAGE_Store.ToString(), null);
 						buttonScaleToUse = 7;
-						this.PlayMenuClickSound();
+						PlayMenuClickSound();
 					} 
 					else if (GUI.Button(new Rect(Screen.width * 0.39f + xpos_store_change - buttonwidth_store_per_bottom_bar / 2f, Screen.height * 0.95f - buttonwidth_store_per_bottom_bar / 2f,buttonwidth_store_per_bottom_bar,buttonwidth_store_per_bottom_bar), string.Empty, questionButtonInvisStyle))
 					{
@@ -581,28 +581,28 @@ public partial class QuizScript : MonoBehaviour {
 						doTwitterBrag = false;
 						doFacebookBrag = false;
 						buttonScaleToUse = 8;
-						this.PlayMenuClickSound();
+						PlayMenuClickSound();
 					} 
 					else if (GUI.Button(new Rect(Screen.width * 0.61f + xpos_store_change - buttonwidth_store_per_bottom_bar / 2f, Screen.height * 0.95f - buttonwidth_store_per_bottom_bar / 2f,buttonwidth_store_per_bottom_bar,buttonwidth_store_per_bottom_bar), string.Empty, questionButtonInvisStyle))
 					{
 						SetWantedQuizState(NewQuizState.OPTIONS_PAGE);
 						buttonScaleToUse = 9;
-						this.PlayMenuClickSound();
+						PlayMenuClickSound();
 					} 
 					else if (GUI.Button(new Rect(Screen.width * 0.82f + xpos_store_change - buttonwidth_store_per_bottom_bar / 2f, Screen.height * 0.95f - buttonwidth_store_per_bottom_bar / 2f,buttonwidth_store_per_bottom_bar,buttonwidth_store_per_bottom_bar), string.Empty, questionButtonInvisStyle))
 
 					{
 						SetWantedQuizState(NewQuizState.NEWS_PAGE);
 						buttonScaleToUse = 10;
-						this.PlayMenuClickSound();
+						PlayMenuClickSound();
 					} 
 					
 					//Close Options Display
 					else if (GUI.Button(new Rect(Screen.width * 0f - buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7] / 2f, Screen.height * 1f  - buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7] / 2f + offsetsPosY[29],buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7],buttonwidth_greenarrow_closed_per_bottom_bar * buttonScaleTimer[7]), string.Empty, questionButtonInvisStyle))
 					{
 						optionsBarState = OptionsBarState.CLOSING;
-						this.DoButtonScaleSetup(11, true);
-						this.PlayMenuClickSound();
+						DoButtonScaleSetup(11, true);
+						PlayMenuClickSound();
 						optionTimer = 0;
 					} 
 				}

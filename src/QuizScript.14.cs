@@ -681,7 +681,7 @@ public partial class QuizScript : MonoBehaviour
             case NewQuizState.PLAY_DOPUZZLE:
                 switch (dopuzzlestate)
                 {
-                    case dopuzzleSubtstate.INIT:
+                    case dopuzzleSubtstate.PLAY:
                         offsetsStartPosX[1] = Screen.width * 2f * changeDir;
                         offsetsStartPosX[2] = Screen.width * 2f * changeDir;
                         offsetsStartPosX[3] = Screen.width * 2f * changeDir;

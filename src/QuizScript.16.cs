@@ -733,7 +733,7 @@ public partial class QuizScript : MonoBehaviour {
 		// rest, and only the background and slot 29 move.
 		case NewQuizState.PLAY_DOPUZZLE:
 			switch (dopuzzlestate) {
-			case dopuzzleSubtstate.START:
+			case dopuzzleSubtstate.PLAY:
 
 			offsetsTargetPosX[1] =  -Screen.width*2 * exitSwitch;
 			offsetsTargetPosX[2] =  -Screen.width*2 * exitSwitch;

@@ -6,7 +6,7 @@ public partial class QuizScript : MonoBehaviour {
 	public static QuizScript Instance { get { return instance; } }
 	
 	public static bool CanILoadFromEditor(){if (LOADFROMEDITOR) {return true;}else{return false;}}//used in QuizData to see if we can
-	public static bool CanIWriteVersionNumber() {if (VERSION_NUMBER_IN_GAME_ON) {return true;}else{return false;}}//used in QuizWorldUpdate
+	public static bool CanIWriteVersionNumber() {if (WRITEVERSIONNUMBER) {return true;}else{return false;}}//used in QuizWorldUpdate
 	public static bool CanIPrint() {if (PRINTSON) {return true;}else{return false;}}
 
 
@@ -459,7 +459,7 @@ public partial class QuizScript : MonoBehaviour {
 		// of 250 and an amount of 400 give 150 coins.
 		int amounttothankemfor = amount-playerdata.supersonicPointTotal;
 		
-		GivePlayerCoins( amounttothankemfor, QuizLanguage.localisedTextArray[(int)LocalisedText.FREECOINS,(int)QuizLanguage.languageUsed]);
+		GivePlayerCoins( amounttothankemfor, QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_FREECOINS,(int)QuizLanguage.languageUsed]);
 		
 		Dictionary<string, string> amounts = new Dictionary<string, string>();
 		amounts.Add("Amount",amounttothankemfor+string.Empty);
@@ -836,7 +836,7 @@ public partial class QuizScript : MonoBehaviour {
 		// straight after it.
 		if (playerdata.freeCoinTwitter==false)
 		{
-			GivePlayerCoins( 100 ,QuizLanguage.localisedTextArray[(int)LocalisedText.FREECOINS,(int)QuizLanguage.languageUsed]);
+			GivePlayerCoins( 100 ,QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_FREECOINS,(int)QuizLanguage.languageUsed]);
 			playerdata.freeCoinTwitter=true;
 			QuizLoadSave.SaveIndividualUnityPlayerPrefs("freeCoinTwitter");
 		}

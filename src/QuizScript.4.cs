@@ -76,7 +76,7 @@ public partial class QuizScript : MonoBehaviour
     {
     }
 
-    void playerDisconnected(string playerId)
+    public void playerDisconnected(string playerId)
     {
     }
 

@@ -125,7 +125,7 @@ public partial class QuizScript : MonoBehaviour
 				}
 				break;
 			case tweetBotState.FINISH_TWEET_STAGE_3:
-				if(tweetUpdateTimer > 2f && rewardState == RewardState.JUST_FINISHED)
+				if(tweetUpdateTimer > 2f && rewardState == RewardState.WAIT_FOR_PRESS)
 				{
 					Tweet_Button_3_Pressed = true;
 					tweetUpdateTimer = 0f;
@@ -549,9 +549,9 @@ public partial class QuizScript : MonoBehaviour
 				{
 					dopuzzleprint = true;
 					// Theme name ids sit in blocks of 20 per category. For example, category 2,
-					// theme 3 gives ThemeNames1 + 43.
-					int themetext = (int)QuizLanguage.textId.ThemeNames1 + (int)currentCategory*20 + (int)currentTheme;
-					int cattext = (int)QuizLanguage.textId.CategoryNames + (int)currentCategory;
+					// theme 3 gives TEXTID_THEME_NAME_CAT1_TIER1 + 43.
+					int themetext = (int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)currentCategory*20 + (int)currentTheme;
+					int cattext = (int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + (int)currentCategory;
 					print("Cat = " + QuizLanguage.localisedTextArray[cattext, (int)QuizLanguage.languageUsed] + " Theme = " + QuizLanguage.localisedTextArray[themetext, (int)QuizLanguage.languageUsed]
 					      + " Puzzle = " + (AutoBotPuzzle + 1));
 				}
@@ -653,7 +653,7 @@ public partial class QuizScript : MonoBehaviour
 
 							autobotlanguage = autobotlanguage + 1;
 
-							if(autobotlanguage > QuizLanguage.Language.COUNT-1)
+							if(autobotlanguage > QuizLanguage.Language.MAX_TEMP-1)
 							{AutoBot = false;}
 
 							QuizLanguage.languageUsed = autobotlanguage;

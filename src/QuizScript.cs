@@ -1108,7 +1108,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// A static initializer runs once, when the class is first used, not each time a component
 	/// wakes. Later changes persist for the rest of the run.
 	/// </summary>
-	private static debugprintType ignoreDebugType = debugprintType.NORMAL;
+	private static debugprintType ignoreDebugType = debugprintType.ALL;
 	#endregion
 	#region Colours
 

@@ -1,0 +1,134 @@
+using System;
+using UnityEngine;
+
+public partial class QuizScript : MonoBehaviour {
+
+	/// <summary>
+	/// XP needed to go from level n to level n + 1 is XP_PER_LEVEL * n; playerdata.XP holds the
+	/// XP gained within the current level.
+	/// </summary>
+	private const int XP_PER_LEVEL = 100;
+
+	public static void GiveXpReward(float amount)
+	{
+		xpGivenOut = amount;
+		playerdata.XP += (int)amount;
+
+		int levelsGained = 0;
+		while (playerdata.XP >= XP_PER_LEVEL * Math.Max(playerdata.level, 1))
+		{
+			playerdata.XP -= XP_PER_LEVEL * Math.Max(playerdata.level, 1);
+			playerdata.level++;
+			playerdata.newsLevelsGained++;
+			levelsGained++;
+			AddLastActionPlayer(LastActionType.Levelled_Up, playerdata.level, GetCurrentTimeAsTimeStamp(), true, false);
+		}
+		QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
+
+		if (levelsGained > 0)
+		{
+			PlayLeveUpSound();
+			QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Level, levelsGained);
+		}
+	}
+
+	public static void RewardBadgeToken(int amount)
+	{
+		badgeTokens = amount;
+		playerdata.badgeTokens += amount;
+		playerdata.newsBadgeTokensGained += amount;
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("badgetokens");
+	}
+
+	/// <summary>
+	/// Pays an achievement's coins and raises the achievement banner; the badge itself is given by
+	/// the caller.
+	/// </summary>
+	public static void RewardAchievementAmount(int amount, string rewardString, Badges badge)
+	{
+		GivePlayerCoins(amount);
+		doAchievementReward = true;
+		doAchievementRewardAmount = amount;
+		doAchievementRewardString = rewardString;
+		doAchiveementBadge = badge;
+		achievementRewardTimer = 0.0f;
+	}
+
+	/// <summary>
+	/// Raises the coins banner; the coins have already been added by GivePlayerCoins.
+	/// </summary>
+	private static void ShowCoinsAward(int amount, string rewardString)
+	{
+		doCoinsReward = true;
+		doCoinsRewardAmount = amount;
+		doCoinsRewardString = rewardString;
+		coinsRewardTimer = 0.0f;
+	}
+
+	/// <summary>
+	/// Grants a bought extra or tier. doflurryevents is false on a restore, which grants quietly.
+	/// </summary>
+	public static void SetExtraUnlocked(QuizGeneralIAP.purchaseType type, bool doflurryevents)
+	{
+		switch (type)
+		{
+		case QuizGeneralIAP.purchaseType.XP_BOOST:
+			playerdata.xpBoostUnlocked = true;
+			break;
+		case QuizGeneralIAP.purchaseType.DAILY_UNLOCK:
+			playerdata.dailysAllUnlocked = true;
+			break;
+		case QuizGeneralIAP.purchaseType.MULTI_HINT_INCREASE_2:
+			playerdata.multiHintLimit = 2;
+			break;
+		case QuizGeneralIAP.purchaseType.MULTI_HINT_INCREASE_3:
+			playerdata.multiHintLimit = 3;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_2:
+			playerdata.tier2Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_3:
+			playerdata.tier3Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_4:
+			playerdata.tier4Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_5:
+			playerdata.tier5Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_6:
+			playerdata.tier6Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_7:
+			playerdata.tier7Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_8:
+			playerdata.tier8Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_9:
+			playerdata.tier9Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_10:
+			playerdata.tier10Bought = true;
+			break;
+		case QuizGeneralIAP.purchaseType.TIER_11:
+			playerdata.tier11Bought = true;
+			break;
+		}
+		QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
+
+		if (doflurryevents)
+		{
+			doExtrasReward = true;
+			extrasRewardTimer = 0.0f;
+		}
+	}
+
+	/// <summary>
+	/// Queues a particle effect at the given offset; the list is played out by the particle pass.
+	/// </summary>
+	private static void AddParticles(ParticleType type, float xoffset, float yoffset, float zoffset)
+	{
+		Particlelist.Add(new ParticleObjects(type, xoffset, yoffset, zoffset, 0.0f));
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using Prime31;
+
+
+/// <summary>
+/// Forwards the Twitter plug-in's login and post results: the login to QuizTwitter's flags and
+/// QuizScript.TwitterLoggedin (which gives the Twitter reward once), a post's result to the flags
+/// the reward screen waits on.
+/// </summary>
+public class TwitterCustomEventListener : MonoBehaviour
+{
+	void OnEnable()
+	{
+		TwitterComboManager.loginSucceededEvent += loginSucceededEvent;
+		TwitterComboManager.postSucceededEvent += postSucceededEvent;
+		TwitterComboManager.postFailedEvent += postFailedEvent;
+	}
+	
+	
+	void OnDisable()
+	{
+		// Remove all event handlers
+		TwitterComboManager.loginSucceededEvent -= loginSucceededEvent;
+		TwitterComboManager.postSucceededEvent -= postSucceededEvent;
+		TwitterComboManager.postFailedEvent -= postFailedEvent;
+	}
+	
+	
+	void loginSucceededEvent( string username )
+	{
+		QuizTwitter.twitterLoggedIn = true;
+		QuizTwitter.twitterFailedLoggedIn = false;
+		QuizScript.TwitterLoggedin();
+	}
+	
+	
+	void postSucceededEvent()
+	{
+		QuizScript.TwitterPostSuccessful = true;
+	}
+	
+	
+	void postFailedEvent( string error )
+	{
+		QuizScript.TwitterPostFailed = true;
+	}
+}

@@ -1,0 +1,15 @@
+// Stands in for the Prime31 billing plug-in's store listing of a product.
+namespace Prime31
+{
+	public class GoogleSkuInfo
+	{
+		public string productId;
+		public string price;
+
+		public GoogleSkuInfo(string productId, string price)
+		{
+			this.productId = productId;
+			this.price = price;
+		}
+	}
+}
