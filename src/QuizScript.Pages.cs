@@ -1,0 +1,395 @@
+using UnityEngine;
+using Prime31;
+
+public partial class QuizScript : MonoBehaviour {
+
+	/// <summary>
+	/// Draws the current page (drawUpdate true) or takes its input (false). A page without a case
+	/// here shows its heading and back button.
+	/// </summary>
+	private void DrawQuizPage(bool drawUpdate)
+	{
+		switch (currentQuizState)
+		{
+		case NewQuizState.NONE:
+			break;
+		case NewQuizState.ATTEMPT_AUTHENTICATE:
+		case NewQuizState.CONNECT_GOOGLEPLAY:
+		case NewQuizState.CONNECT_GUEST:
+		case NewQuizState.NEVER_CONNECTED:
+			DoSignInPage(drawUpdate);
+			break;
+		case NewQuizState.AUTHENTICATE_SUCCESS:
+			DoAuthenticateSuccessPage(drawUpdate);
+			break;
+		case NewQuizState.FRONT_PAGE:
+			DoFrontPage(drawUpdate);
+			break;
+		case NewQuizState.NEWS_PAGE:
+			DoNewsPage(drawUpdate);
+			break;
+		case NewQuizState.OPTIONS_PAGE:
+			DoOptionsPage(drawUpdate);
+			break;
+		case NewQuizState.OPTIONS_FRIENDS:
+			DoOptionsFriendsPage(drawUpdate);
+			break;
+		case NewQuizState.OPTIONS_FEEDBACK:
+			DoOptionsFeedbackPage(drawUpdate);
+			break;
+		case NewQuizState.OPTIONS_ABOUT:
+			DoOptionsAboutPage(drawUpdate);
+			break;
+		case NewQuizState.OPTIONS_ABOUT_CREDITS:
+			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_CREDITSCAPS), NewQuizState.OPTIONS_ABOUT, drawUpdate);
+			DoPageLabel(0.5f, 0.3f, 1, GetText(QuizLanguage.textId.TEXTID_BIGLISTOFCREDITS), drawUpdate);
+			break;
+		default:
+			DrawHeadingAndBackButton(currentQuizState.ToString(), NewQuizState.FRONT_PAGE, drawUpdate);
+			break;
+		}
+	}
+
+	private static string GetText(QuizLanguage.textId id)
+	{
+		return QuizLanguage.localisedTextArray[(int)id, (int)QuizLanguage.languageUsed];
+	}
+
+	/// <summary>
+	/// A menu bar with its text; on the input pass, true when it is tapped while no page change
+	/// is running. button is the offset slot the page's SetupOffsets case moves.
+	/// </summary>
+	private bool DoPageButton(float posX, float posY, int button, string text, bool drawUpdate)
+	{
+		float buttonWidth = Screen.width * 0.8f;
+		float buttonHeight = Screen.height * 0.09f;
+		if (drawUpdate)
+		{
+			GUI.color = colourLevel4;
+			DrawButtonScale(posX, posY, buttonWidth, buttonHeight, button);
+			GUI.color = colourNormal;
+			questionButtonInvisStyle.fontSize = fontSize3;
+			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
+			DrawButtonText(posX, posY, buttonWidth, buttonHeight, button, text);
+			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
+			return false;
+		}
+		if (wantedQuizState == currentQuizState && wantedAuthenticateState == currentAuthenticateState && ButtonPressed(posX, posY, buttonWidth, buttonHeight))
+		{
+			PlayMenuClickSound();
+			return true;
+		}
+		return false;
+	}
+
+	private void DoPageLabel(float posX, float posY, int button, string text, bool drawUpdate)
+	{
+		if (drawUpdate)
+		{
+			GUI.color = colourNormal;
+			questionButtonInvisStyle.fontSize = fontSize4_smallest;
+			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
+			DrawButtonText(posX, posY, Screen.width * 0.9f, Screen.height * 0.06f, button, text);
+			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
+		}
+	}
+
+	private void DoSignInPage(bool drawUpdate)
+	{
+		switch (currentQuizState)
+		{
+		case NewQuizState.ATTEMPT_AUTHENTICATE:
+			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_ATTEMPTSIGNIN), NewQuizState.NONE, drawUpdate);
+			// The choice is only asked for on the first boot; later boots go on by themselves.
+			if (!playerdata.authenticateInit)
+			{
+				DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_CONNECTONLINEFORTHEFOLLOWING), drawUpdate);
+				DoPageLabel(0.5f, 0.26f, 3, GetText(QuizLanguage.textId.TEXTID_DAILYREWARDS), drawUpdate);
+				DoPageLabel(0.5f, 0.32f, 3, GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEEVERYDAY), drawUpdate);
+				DoPageLabel(0.5f, 0.38f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERPLAY), drawUpdate);
+				DoSignInButtons(drawUpdate);
+			}
+			break;
+		case NewQuizState.CONNECT_GOOGLEPLAY:
+			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_CONNECTING), NewQuizState.NONE, drawUpdate);
+			DoPageLabel(0.5f, 0.4f, 3, GetText(QuizLanguage.textId.TEXTID_ATTEMPTSIGNIN), drawUpdate);
+			break;
+		case NewQuizState.CONNECT_GUEST:
+			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_GUESTPLAY), NewQuizState.NONE, drawUpdate);
+			DoPageLabel(0.5f, 0.4f, 3, GetText(QuizLanguage.textId.TEXTID_SIGNUPLATERFOR), drawUpdate);
+			break;
+		case NewQuizState.NEVER_CONNECTED:
+			string heading = GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDIN);
+			switch (authenticateFailWhy)
+			{
+			case authenticateFailReason.NO_INTERNET:
+				heading = GetText(QuizLanguage.textId.TEXTID_NOINTERNETCONNECTION);
+				break;
+			case authenticateFailReason.TIMEOUT:
+			case authenticateFailReason.TIMEOUT_NOTTODAYSDATE:
+				heading = GetText(QuizLanguage.textId.TEXTID_CONNECTIONTIMEDOUT);
+				break;
+			case authenticateFailReason.USER_SIGNIN_FAILED:
+				heading = GetText(QuizLanguage.textId.TEXTID_SIGNINFAILED);
+				break;
+			}
+			DrawHeadingAndBackButton(heading, NewQuizState.NONE, drawUpdate);
+			DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_SIGNUPLATERFOR), drawUpdate);
+			DoPageLabel(0.5f, 0.26f, 3, GetText(QuizLanguage.textId.TEXTID_DAILYREWARDS), drawUpdate);
+			DoPageLabel(0.5f, 0.32f, 3, GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEEVERYDAY), drawUpdate);
+			DoPageLabel(0.5f, 0.38f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERPLAY), drawUpdate);
+			DoSignInButtons(drawUpdate);
+			break;
+		}
+	}
+
+	private void DoSignInButtons(bool drawUpdate)
+	{
+		if (DoPageButton(0.5f, 0.55f, 1, GetText(QuizLanguage.textId.TEXTID_CONNECTWITHGOOGLEPLAY), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.CONNECT_GOOGLEPLAY);
+		}
+		else if (DoPageButton(0.5f, 0.68f, 2, GetText(QuizLanguage.textId.TEXTID_PLAYASGUEST), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.CONNECT_GUEST);
+		}
+	}
+
+	private void DoAuthenticateSuccessPage(bool drawUpdate)
+	{
+		switch (currentAuthenticateState)
+		{
+		case authenticateSubstate.NEW_PUZZLE_PACK:
+			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEPACKRELEASED), NewQuizState.NONE, drawUpdate);
+			DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_CONTAINSTHESEPUZZLES), drawUpdate);
+			DoPageLabel(0.5f, 0.36f, 2, QuizData.Theme.TIER_11 + "", drawUpdate);
+			if (DoPageButton(0.5f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))
+			{
+				NewsAddNewTierReleased();
+				playerdata.lastThemeReleased = QuizData.Theme.TIER_11;
+				playerdata.newsLastTierChecked = QuizData.Theme.TIER_11;
+				QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
+				SetAuthenticateDailyPuzzleState();
+			}
+			break;
+		case authenticateSubstate.DAILY_PUZZLE:
+		case authenticateSubstate.NO_DAILY_PUZZLE:
+			if (currentAuthenticateState == authenticateSubstate.DAILY_PUZZLE)
+			{
+				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NEWDAILYPUZZLE), NewQuizState.NONE, drawUpdate);
+				DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_COMPLETETHEDAILY), drawUpdate);
+			}
+			else
+			{
+				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDIN), NewQuizState.NONE, drawUpdate);
+				DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_SIGNINFORDAILYPUZZLES), drawUpdate);
+			}
+			if (DoPageButton(0.5f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))
+			{
+				SetAuthenticateDailyRewardState();
+			}
+			break;
+		case authenticateSubstate.DAILY_REWARD:
+		case authenticateSubstate.NO_DAILY_REWARD:
+			if (currentAuthenticateState == authenticateSubstate.DAILY_REWARD)
+			{
+				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_DAILYLOGINBONUS), NewQuizState.NONE, drawUpdate);
+				DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_TODAYSREWARD), drawUpdate);
+				DoPageLabel(0.5f, 0.36f, 2, GetText(QuizLanguage.textId.TEXTID_EARNCOINSCOMEBACK), drawUpdate);
+			}
+			else
+			{
+				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_DAILYBONUS), NewQuizState.NONE, drawUpdate);
+				if (QuizProfile.UserSignedIn)
+				{
+					DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_COMEBACKTOMORROW), drawUpdate);
+				}
+				else
+				{
+					DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_SIGNINTOGETDAILYREWARD), drawUpdate);
+				}
+			}
+			if (DoPageButton(0.5f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))
+			{
+				if (currentAuthenticateState == authenticateSubstate.DAILY_REWARD)
+				{
+					System.DateTime today = System.DateTime.Today;
+					playerdata.lastDailyRewardDay = today.Day;
+					playerdata.lastDailyRewardMonth = today.Month;
+					playerdata.lastDailyRewardYear = today.Year;
+					QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
+				}
+				SetWantedQuizState(NewQuizState.FRONT_PAGE);
+			}
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Play, daily puzzle, multiplayer and profile; the bottom bar leads to the store, the badge
+	/// machine, the options and the news.
+	/// </summary>
+	private void DoFrontPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(playerdata.name, NewQuizState.NONE, drawUpdate);
+
+		DoPageLabel(0.25f, 0.15f, 4, GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + playerdata.level, drawUpdate);
+		DoPageLabel(0.75f, 0.15f, 5, "XP " + playerdata.XP, drawUpdate);
+
+		if (DoPageButton(0.5f, 0.3f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))
+		{
+			doingDailyPuzzles = false;
+			SetWantedQuizState(NewQuizState.PLAY_CATEGORY_SELECT);
+		}
+		else if (DoPageButton(0.5f, 0.42f, 2, GetText(QuizLanguage.textId.TEXTID_DAILYPUZZLE), drawUpdate))
+		{
+			doingDailyPuzzles = true;
+			SetWantedQuizState(NewQuizState.PLAY_DAILY_PUZZLE_SELECT);
+		}
+		else if (DoPageButton(0.5f, 0.54f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYER), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.MULTIPLAY_MATCH_SELECT);
+		}
+		else if (DoPageButton(0.5f, 0.66f, 6, GetText(QuizLanguage.textId.TEXTID_PROFILE), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.PROFILE_PAGE);
+		}
+
+		DoBottomStatusBar(drawUpdate);
+	}
+
+	/// <summary>
+	/// My news, friends news and other news, and the badges and titles the player has not seen.
+	/// </summary>
+	private void DoNewsPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NEWSCAPS), NewQuizState.FRONT_PAGE, drawUpdate);
+
+		if (!doNewsMe && !doNewsFriend && !doNewsSystem)
+		{
+			doNewsMe = true;
+		}
+
+		float buttonWidth = Screen.width * 0.3f;
+		float buttonHeight = Screen.height * 0.07f;
+		string[] tabs = { GetText(QuizLanguage.textId.TEXTID_MYNEWSCAPS), GetText(QuizLanguage.textId.TEXTID_FRIENDSNEWS), GetText(QuizLanguage.textId.TEXTID_OTHERNEWS) };
+		for (int i = 0; i < tabs.Length; i++)
+		{
+			float posX = 0.18f + i * 0.32f;
+			if (drawUpdate)
+			{
+				GUI.color = colourLevel4;
+				DrawButtonScaleStyle(posX, 0.16f, buttonWidth, buttonHeight, 2, menuQuestionbar11Style);
+				GUI.color = colourNormal;
+				questionButtonInvisStyle.fontSize = fontSize4_smallest;
+				DrawButtonText(posX, 0.16f, buttonWidth, buttonHeight, 2, tabs[i]);
+				ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
+			}
+			else if (wantedQuizState == currentQuizState && ButtonPressed(posX, 0.16f, buttonWidth, buttonHeight))
+			{
+				PlayMenuClickSound();
+				doNewsMe = i == 0;
+				doNewsFriend = i == 1;
+				doNewsSystem = i == 2;
+			}
+		}
+
+		NewsStruct[] news = mainnewsarray;
+		if (doNewsFriend)
+		{
+			news = friendsnewsarray;
+		}
+		else if (doNewsSystem)
+		{
+			news = othernewsarray;
+		}
+
+		float posY = 0.26f;
+		if (news != null)
+		{
+			for (int i = 0; i < news.Length && posY < 0.62f; i++)
+			{
+				if (news[i].lastAction != LastActionType.NONE)
+				{
+					DoPageLabel(0.5f, posY, 3, news[i].name + " " + news[i].desc, drawUpdate);
+					posY += 0.06f;
+				}
+			}
+		}
+
+		posY = 0.68f;
+		for (int i = 0; i < MAX_BADGE_NEWS && posY < 0.8f; i++)
+		{
+			if (GetBadgeNews(i) != Badges.BADGE_INITITAL)
+			{
+				DoPageLabel(0.5f, posY, 3, GetText(QuizLanguage.textId.TEXTID_LASTACTIONEARNEDNEWBADGE) + " " + GetBadgeNews(i), drawUpdate);
+				posY += 0.06f;
+			}
+		}
+		for (int i = 0; i < MAX_TITLE_NEWS && posY < 0.86f; i++)
+		{
+			if (GetTitleNews(i) != QuizData.Titles.TITLE_INITIAL_TITLE)
+			{
+				DoPageLabel(0.5f, posY, 3, GetText(QuizLanguage.textId.TEXTID_TITLEUNLOCKED) + " " + GetTitleNews(i), drawUpdate);
+				posY += 0.06f;
+			}
+		}
+	}
+
+	private void DoOptionsPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_OPTIONSCAPS), NewQuizState.FRONT_PAGE, drawUpdate);
+
+		if (DoPageButton(0.5f, 0.25f, 1, GetText(QuizLanguage.textId.TEXTID_ADDORCHALLANGEFRIENDS), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.OPTIONS_FRIENDS);
+		}
+		else if (DoPageButton(0.5f, 0.37f, 2, GetText(QuizLanguage.textId.TEXTID_CONTACTANDFEEDBACK), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.OPTIONS_FEEDBACK);
+		}
+		else if (DoPageButton(0.5f, 0.49f, 3, GetText(QuizLanguage.textId.TEXTID_DETAILSANDCREDITS), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.OPTIONS_ABOUT);
+		}
+	}
+
+	private void DoOptionsFriendsPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_FRIENDSCAPS), NewQuizState.OPTIONS_PAGE, drawUpdate);
+
+		if (DoPageButton(0.5f, 0.3f, 1, GetText(QuizLanguage.textId.TEXTID_INVITEFRIENDS), drawUpdate))
+		{
+			StartCoroutine(saveScreenshotToSDCard(path => {
+				ShareInviteFriend(path);
+			}));
+		}
+	}
+
+	private void DoOptionsFeedbackPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_FEEDBACKCAPS), NewQuizState.OPTIONS_PAGE, drawUpdate);
+
+		DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_RATETHISAPPONTHEAPPSTORE), drawUpdate);
+		if (DoPageButton(0.5f, 0.3f, 1, GetText(QuizLanguage.textId.TEXTID_RATETHISAPP), drawUpdate))
+		{
+			EtceteraAndroid.openReviewPageInPlayStore(false);
+		}
+		DoPageLabel(0.5f, 0.42f, 3, GetText(QuizLanguage.textId.TEXTID_PLEASESENDUSYOURFEEDBACK), drawUpdate);
+		if (DoPageButton(0.5f, 0.52f, 2, GetText(QuizLanguage.textId.TEXTID_CONTACTUS), drawUpdate))
+		{
+			EtceteraAndroid.showEmailComposer("feedback@quizgame.example", "Feedback", string.Empty, false);
+		}
+	}
+
+	private void DoOptionsAboutPage(bool drawUpdate)
+	{
+		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_ABOUTCAPS), NewQuizState.OPTIONS_PAGE, drawUpdate);
+
+		DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_VERSION) + " " + VERSION_ANDROID, drawUpdate);
+		if (DoPageButton(0.5f, 0.32f, 1, GetText(QuizLanguage.textId.TEXTID_CREDITS), drawUpdate))
+		{
+			SetWantedQuizState(NewQuizState.OPTIONS_ABOUT_CREDITS);
+		}
+	}
+}

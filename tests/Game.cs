@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Runs the start (example/) as its own process, as a player would, and reads what `show` printed.
+public class Game : IDisposable
+{
+	public readonly string prefs = Path.Combine(Path.GetTempPath(), "quiz-" + Guid.NewGuid().ToString("N") + ".prefs");
+	public string output = "";
+	public string errors = "";
+
+	// A profile past the tutorial that signed in before.
+	public Game Veteran()
+	{
+		File.WriteAllText(prefs, "i\tauthenticateSuccess\t1\ni\tauthenticateInit\t1\ni\ttutorialflags\t1048575\ni\ttutorialflags2\t1073741823\n");
+		return this;
+	}
+
+	public Game Run(string input, params string[] args)
+	{
+		string dll = Path.Combine(AppContext.BaseDirectory, "example.dll");
+		ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+		start.ArgumentList.Add(dll);
+		foreach (string arg in args)
+		{
+			start.ArgumentList.Add(arg);
+		}
+		start.Environment["PLAYERPREFS_FILE"] = prefs;
+		using (Process process = Process.Start(start))
+		{
+			var error = process.StandardError.ReadToEndAsync();
+			process.StandardInput.Write(input.Replace(";", "\n") + "\nquit\n");
+			process.StandardInput.Close();
+			output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			errors = error.Result;
+		}
+		Assert.DoesNotContain("exception in", errors);
+		return this;
+	}
+
+	// The blocks `show` printed, in order: each a list of lines, the first "page STATE".
+	public List<List<string>> Shows()
+	{
+		var shows = new List<List<string>>();
+		foreach (string line in output.Split('\n').Select(l => l.TrimEnd('\r')))
+		{
+			if (line.StartsWith("page "))
+			{
+				shows.Add(new List<string>());
+			}
+			if (shows.Count > 0 && !line.StartsWith("log "))
+			{
+				shows[shows.Count - 1].Add(line);
+			}
+		}
+		return shows;
+	}
+
+	public string Page(int show = -1)
+	{
+		var shows = Shows();
+		return shows[show < 0 ? shows.Count + show : show][0].Substring(5);
+	}
+
+	public bool Shown(string text, int show = -1)
+	{
+		var shows = Shows();
+		return shows[show < 0 ? shows.Count + show : show].Any(l => l.Contains("\"" + text + "\""));
+	}
+
+	public void Dispose()
+	{
+		File.Delete(prefs);
+	}
+}
