@@ -160,6 +160,14 @@ public class QuizGeneralIAP : MonoBehaviour
 		}
 	}
 
+	public static string[] SKUs
+	{
+		get
+		{
+			return skus;
+		}
+	}
+
 	
 	public static void SetWantedTierPurchase(purchaseType purchase)
 	{

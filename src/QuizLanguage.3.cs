@@ -77,10 +77,15 @@ public partial class QuizLanguage : MonoBehaviour {
 		}
 
 
-		// The country is stored only once, so later launches keep the first saved value.
+		// The country is stored once from the device language; later launches read the saved
+		// value back, so a country the player picked is kept.
 		if (!PlayerPrefs.HasKey("country"))
 		{
 			PlayerPrefs.SetInt("country", System.Convert.ToInt32(QuizScript.PlayerData.country));
+		}
+		else
+		{
+			QuizScript.SetPlayerCounty((QuizScript.Country)PlayerPrefs.GetInt("country"));
 		}
 
 

@@ -301,6 +301,13 @@ public partial class QuizScript : MonoBehaviour
     void TempGivePlayerBadges()
     {
         SetTimedItem("Quizscript Start\nLoadUnityPuzzleAndPlayerData");
+        // The lists made from the loaded badge bits and puzzle progress, and the achievement
+        // names, which need the language and the achievements object.
+        GenerateBadgesGained();
+        GenerateBadgesInMachine();
+        GenerateTitlesUnlocked(false);
+        QuizAchivements.SetAchievementNames();
+        QuizAchivements.GenerateAchievementNews();
     }
 
     /// <summary>

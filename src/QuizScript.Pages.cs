@@ -44,6 +44,133 @@ public partial class QuizScript : MonoBehaviour {
 			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_CREDITSCAPS), NewQuizState.OPTIONS_ABOUT, drawUpdate);
 			DoPageLabel(0.5f, 0.3f, 1, GetText(QuizLanguage.textId.TEXTID_BIGLISTOFCREDITS), drawUpdate);
 			break;
+		case NewQuizState.PROFILE_PAGE:
+			DoProfilePage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_LEVEL:
+			DoProfileLevelPage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_MULTILEVEL:
+			DoProfileMultiLevelPage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_TITLE:
+			DoProfileTitlePage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_AVATAR:
+			DoProfileAvatarPage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_COUNTRY:
+			DoProfileCountryPage(drawUpdate);
+			break;
+		case NewQuizState.PROFILE_ACHIEVEMENTS:
+			DoProfileAchievementsPage(drawUpdate);
+			break;
+		case NewQuizState.BADGE_MACHINE:
+			DoBadgeMachinePage(drawUpdate);
+			break;
+		case NewQuizState.BADGE_MACHINE_ROLL:
+			DoBadgeMachineRollPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_PAGE:
+			DoStorePage(drawUpdate);
+			break;
+		case NewQuizState.STORE_COINS:
+			DoStoreCoinsPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_EXTRAS:
+			DoStoreExtrasPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_TIER:
+			DoStoreTierPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_TIER_SHOWDESC:
+			DoStoreTierDescPage(GetText(QuizLanguage.textId.TEXTID_PURCHASETIER), NewQuizState.STORE_TIER, drawUpdate);
+			break;
+		case NewQuizState.STORE_UNLOCK_TIER:
+			DoStoreTierDescPage(GetText(QuizLanguage.textId.TEXTID_UNLOCKTIER), NewQuizState.PLAY_THEME_SELECT, drawUpdate);
+			break;
+		case NewQuizState.STORE_RESTORE:
+			DoStoreRestorePage(drawUpdate);
+			break;
+		case NewQuizState.PURCHASE:
+			DoPurchasePage(drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE:
+			DoStoreFreePage(drawUpdate);
+			break;
+		case NewQuizState.GET_COINS:
+			DoGetCoinsPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS:
+			DoWatchVideoForCoinsPage(drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL:
+			DoOfferwallPage(QuizAds.IsTapJoyViewClosedOrError(), NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS, drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL:
+			DoOfferwallPage(QuizAds.IsSupersonicViewClosedOrError(), NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS, drawUpdate);
+			break;
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS:
+		case NewQuizState.STORE_FREE_WATCH_VIDEO_FOR_COINS_FAIL:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_TAPJOY_OFFERWALL_FAIL:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_SUCCESS:
+		case NewQuizState.STORE_FREE_SUPERSONIC_OFFERWALL_FAIL:
+			DoStoreFreeResultPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_MATCH_SELECT:
+			DoMultiplayMatchSelectPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_CHALLENGE_SELECT:
+			DoMultiplayChallengeSelectPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_CATEGORY_SELECT:
+			DoMultiplayCategorySelectPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_THEME_SELECT:
+			DoMultiplayThemeSelectPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_SETUP_MATCHMAKING:
+			DoMultiplaySetupMatchmakingPage(drawUpdate);
+			break;
+		case NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE:
+			DoMultiplayPuzzlePage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_RESULTS:
+		case NewQuizState.MULTIPLAY_RESULTS_DISCONNECT_OPPONENT:
+			DoMultiplayResultsPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_REWARDS:
+			DoMultiplayRewardsPage(drawUpdate);
+			break;
+		case NewQuizState.MULTIPLAY_DISCONNECT_OPPONENT:
+		case NewQuizState.MULTIPLAY_DISCONNECT_OPPONENT_INLOBBY:
+		case NewQuizState.MULTIPLAY_DISCONNECT_ME:
+			DoMultiplayDisconnectPage(drawUpdate);
+			break;
+		case NewQuizState.PLAY_DOPUZZLE:
+			DoPuzzlePage(drawUpdate, GetPuzzleBackState());
+			break;
+		case NewQuizState.PLAY_CATEGORY_SELECT:
+			DoCategorySelectPage(drawUpdate);
+			break;
+		case NewQuizState.PLAY_THEME_SELECT:
+			DoThemeSelectPage(drawUpdate);
+			break;
+		case NewQuizState.PLAY_PUZZLE_SELECT:
+			DoPuzzleSelectPage(drawUpdate);
+			break;
+		case NewQuizState.PLAY_DAILY_PUZZLE_SELECT:
+			DoDailyPuzzleSelectPage(drawUpdate);
+			break;
+		case NewQuizState.UNLOCK_DAILY_PUZZLE:
+		case NewQuizState.UNLOCK_DAILY_PUZZLE_WITH_VIDEO:
+		case NewQuizState.UNLOCK_DAILY_PUZZLE_WITH_VIDEO_FAIL:
+			DoUnlockDailyPuzzlePage(drawUpdate);
+			break;
+		case NewQuizState.SHOW_DAILY_PUZZLE_HIGHSCORE:
+			DoDailyPuzzleHighscorePage(drawUpdate);
+			break;
 		default:
 			DrawHeadingAndBackButton(currentQuizState.ToString(), NewQuizState.FRONT_PAGE, drawUpdate);
 			break;

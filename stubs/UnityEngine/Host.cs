@@ -109,8 +109,13 @@ namespace UnityEngine
 		}
 
 		// The app goes to the background (true) or comes back (false).
+		// On Android the player writes PlayerPrefs out when the app goes to the background.
 		public static void Pause(bool paused)
 		{
+			if (paused)
+			{
+				PlayerPrefs.Save();
+			}
 			foreach (MonoBehaviour script in new List<MonoBehaviour>(scripts))
 			{
 				Send(script, "OnApplicationPause", paused);

@@ -1,0 +1,47 @@
+using Xunit;
+
+public class StoreTests
+{
+	const string ToTheStore = "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3;tap 86 760;wait 2";
+
+	[Fact]
+	public void PurchaseIsRefusedUnpaidAndRestoreFindsNothing()
+	{
+		using (Game game = new Game().Veteran().Run(ToTheStore + ";tap 240 160;wait 2;tap 240 272;wait 0.5;show;wait 3;show;tap 240 40;wait 2;tap 240 576;wait 2;tap 240 440;wait 1;show"))
+		{
+			Assert.Equal("PURCHASE", game.Page(0));
+			Assert.Contains("not paid", game.output);
+			Assert.Equal("STORE_COINS", game.Page(1));
+			Assert.Contains("coins 100 ", game.Shows()[1][1]);
+			Assert.True(game.Shown("Success!"));
+			Assert.Contains("coins 100 ", game.Shows()[2][1]);
+		}
+	}
+
+	[Fact]
+	public void VideoEarnsCoins()
+	{
+		using (Game game = new Game().Veteran().Run(ToTheStore + ";tap 240 472;wait 2;tap 240 200;wait 2.5;show"))
+		{
+			Assert.Equal("STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS", game.Page());
+			Assert.Contains("coins 140 ", game.output);
+		}
+	}
+}
+
+[Collection("in-process")]
+public class PaidStoreTests
+{
+	[Fact]
+	public void PaidPurchaseGivesItsCoins()
+	{
+		using (Game game = new Game().Veteran())
+		using (InProcess run = new InProcess())
+		{
+			run.Call("Prime31.GoogleIAB", "payNextPurchaseForTest");
+			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3;tap 86 760;wait 2;tap 240 160;wait 2;tap 240 272;wait 3;show");
+			Assert.Equal("STORE_COINS", game.Page());
+			Assert.Contains("coins 900 ", game.output);
+		}
+	}
+}
