@@ -217,13 +217,13 @@ public partial class QuizScript : MonoBehaviour {
 		}
 	}
 
+	private const int DAILY_PUZZLE_WEEKS = QuizLanguage.NUMDAILYPUZZLES / 7;
+
 	/// <summary>
 	/// One daily puzzle a day, Sunday first, so a puzzle's weekday (and its leaderboard slot) is
 	/// puzzle % 7 and week n holds puzzles 7n to 7n + 6. The weeks go round once all are out, so
 	/// every week but today's (maxWeek) is past. The page opens on today's week each new day.
 	/// </summary>
-	private const int DAILY_PUZZLE_WEEKS = QuizLanguage.NUMDAILYPUZZLES / 7;
-
 	private static void SetupDailyPuzzleWeek()
 	{
 		System.DateTime today = QuizLeaderboards.todaysDate;

@@ -1,0 +1,36 @@
+using System.IO;
+using Xunit;
+
+public class ProfileTests
+{
+	const string ToTheFrontPage = "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3";
+
+	[Fact]
+	public void BadgeTokenRollsIntoABadgeWhoseAchievementIsClaimed()
+	{
+		using (Game game = new Game().Veteran())
+		{
+			File.AppendAllText(game.prefs, "i\tbadgeTokens\t1\n");
+			game.Run(ToTheFrontPage + ";tap 187 760;wait 2;tap 240 660;wait 3;show;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 528;wait 3;tap 240 560;wait 2;tap 398 208;wait 1;show");
+			Assert.Equal("BADGE_MACHINE_ROLL", game.Page(0));
+			Assert.True(game.Shown("New badge earned", 0));
+			Assert.Equal("PROFILE_ACHIEVEMENTS", game.Page());
+			Assert.Contains("coins 150 ", game.output);
+		}
+	}
+
+	[Fact]
+	public void AvatarAndCountryAreKeptAfterARestartAndTheUserSignsOut()
+	{
+		using (Game game = new Game().Veteran())
+		{
+			File.AppendAllText(game.prefs, "i\tbadgeTokens\t1\n");
+			game.Run(ToTheFrontPage + ";tap 187 760;wait 2;tap 240 660;wait 3;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 528;wait 3;tap 240 424;wait 2;tap 130 192;wait 2;tap 240 492;wait 2;tap 130 172;wait 2;tap 240 696;wait 1;show");
+			Assert.True(game.Shown("NOT SIGNED IN"));
+			game.Run("wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 528;wait 3;show");
+			Assert.Equal("PROFILE_PAGE", game.Page());
+			Assert.Contains("Country FRANCE_03", game.output);
+			Assert.DoesNotContain("Current badge BADGE_INITITAL", game.output);
+		}
+	}
+}
