@@ -13,5 +13,5 @@ public partial class QuizLanguage : MonoBehaviour {
 	public const int LARGETXT_ID = (int)FontSizes.Large;
 
 	// Unlocking a tier buys its five puzzles at 50 coins each, as GetMultiUnlockCost charges.
-	public const int PACK_COST_TIER_PURCHASE = numPuzzlesPerTheme * 50;
+	public const int PACK_COST_TIER_PURCHASE = 50;
 }

@@ -108,6 +108,11 @@ public partial class QuizScript : MonoBehaviour {
 
 	private void EnterQuizState(NewQuizState previousState)
 	{
+		// A finished puzzle is left: later pages take their back button from the heading again.
+		if (previousState == NewQuizState.PLAY_DOPUZZLE)
+		{
+			dopuzzlestate = dopuzzleSubtstate.PLAY;
+		}
 		switch (currentQuizState)
 		{
 		case NewQuizState.ATTEMPT_AUTHENTICATE:

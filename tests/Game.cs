@@ -72,6 +72,26 @@ public class Game : IDisposable
 		return shows[show < 0 ? shows.Count + show : show].Any(l => l.Contains("\"" + text + "\""));
 	}
 
+	// The taps that answer every open question of the puzzle a show drew: an "Answ" piece, then the
+	// piece that ends "AnswerN".
+	public static string Answer(List<string> show)
+	{
+		var pieces = show.Where(l => l.StartsWith("label ") && float.Parse(l.Split(' ').Reverse().ElementAt(2)) >= 490).Select(l => l.Split('"')).ToList();
+		var taps = new List<string>();
+		foreach (string question in show.Where(l => l.StartsWith("label \"Question ") && l.Contains(" letters)")))
+		{
+			string ending = "er" + question.Split(' ')[2];
+			foreach (string text in new[] { "Answ", ending })
+			{
+				string[] piece = pieces.First(p => p[1] == text);
+				pieces.Remove(piece);
+				float[] rect = piece[2].Trim().Split(' ').Select(float.Parse).ToArray();
+				taps.Add("tap " + (rect[0] + rect[2] / 2) + " " + (rect[1] + rect[3] / 2) + ";wait 1");
+			}
+		}
+		return string.Join(";", taps);
+	}
+
 	public void Dispose()
 	{
 		File.Delete(prefs);

@@ -1,0 +1,33 @@
+using Xunit;
+
+public class PuzzleTests
+{
+	const string ToPuzzleOne = "wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 128;wait 2;tap 288 136;wait 2";
+	const string Answers = "tap 182 512;wait 1;tap 297 616;wait 1;tap 297 512;wait 1;tap 412 616;wait 1;tap 182 564;wait 1;tap 412 512;wait 1;tap 297 564;wait 1;tap 67 668;wait 1;tap 67 616;wait 1;tap 67 564;wait 1;tap 182 616;wait 1;tap 67 512;wait 1;tap 182 668;wait 1;tap 412 564;wait 1";
+
+	[Fact]
+	public void PuzzleIsPlayedFromItsPiecesToTheRewardChestAndShared()
+	{
+		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";show;tap 67 512;wait 1;tap 182 512;wait 1;show;" + Answers + ";wait 2;show;wait 3;tap 240 500;wait 7;show;tap 336 240;wait 3;show"))
+		{
+			Assert.Equal("PLAY_DOPUZZLE", game.Page(0));
+			Assert.True(game.Shown("er6", 0));
+			Assert.True(game.Shown("er6", 1));
+			Assert.Contains("coins 110 xp 100 level 2", game.Shows()[2][1]);
+			Assert.Contains("coins 120 ", game.Shows()[3][1]);
+			Assert.Contains("coins 220 ", game.Shows()[4][1]);
+			Assert.Contains("log EtceteraAndroid", game.output);
+		}
+	}
+
+	[Fact]
+	public void HintCostsCoinsAndIsRefusedWithoutThem()
+	{
+		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;show;tap 240 184;wait 1;tap 240 304;wait 1;show"))
+		{
+			Assert.Contains("coins 20 ", game.Shows()[0][1]);
+			Assert.True(game.Shown("No Hints Left"));
+			Assert.Contains("coins 20 ", game.Shows()[1][1]);
+		}
+	}
+}
