@@ -43,8 +43,30 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 		game.GetType(type).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 	}
 
-	// Runs the start on the input lines (';' between them) with the game's PlayerPrefs in prefs.
-	public string Run(Game prefs, string input)
+	// Calls first once, before the start reads its first input line: the scene is built, Awake has run.
+	private class FirstLineReader : StringReader
+	{
+		private Action first;
+
+		public FirstLineReader(string input, Action first) : base(input)
+		{
+			this.first = first;
+		}
+
+		public override string ReadLine()
+		{
+			if (first != null)
+			{
+				first();
+				first = null;
+			}
+			return base.ReadLine();
+		}
+	}
+
+	// Runs the start on the input lines (';' between them) with the game's PlayerPrefs in prefs;
+	// first (if given) runs after Awake, before the first line.
+	public string Run(Game prefs, string input, Action first = null)
 	{
 		TextReader oldIn = Console.In;
 		TextWriter oldOut = Console.Out;
@@ -54,7 +76,7 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs.prefs);
 		try
 		{
-			Console.SetIn(new StringReader(input.Replace(";", "\n") + "\nquit\n"));
+			Console.SetIn(new FirstLineReader(input.Replace(";", "\n") + "\nquit\n", first));
 			Console.SetOut(output);
 			Console.SetError(errors);
 			example.GetType("Program").GetMethod("Main").Invoke(null, new object[] { new string[0] });
