@@ -43,6 +43,11 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 		game.GetType(type).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 	}
 
+	public object Get(string type, string field)
+	{
+		return game.GetType(type).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+	}
+
 	// Calls first once, before the start reads its first input line: the scene is built, Awake has run.
 	private class FirstLineReader : StringReader
 	{

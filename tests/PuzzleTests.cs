@@ -8,7 +8,7 @@ public class PuzzleTests
 	[Fact]
 	public void PuzzleIsPlayedFromItsPiecesToTheRewardChestAndShared()
 	{
-		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";show;tap 67 512;wait 1;tap 182 512;wait 1;show;" + Answers + ";wait 2;show;wait 3;tap 240 500;wait 7;show;tap 336 240;wait 3;show"))
+		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";show;tap 67 512;wait 1;tap 182 512;wait 1;show;" + Answers + ";wait 2;show;wait 3;tap 240 500;wait 7;show;tap 336 240;wait 3;show;tap 144 240;wait 1;tap 240 560;wait 11"))
 		{
 			Assert.Equal("PLAY_DOPUZZLE", game.Page(0));
 			Assert.True(game.Shown("er6", 0));
@@ -16,7 +16,8 @@ public class PuzzleTests
 			Assert.Contains("coins 110 xp 100 level 2", game.Shows()[2][1]);
 			Assert.Contains("coins 120 ", game.Shows()[3][1]);
 			Assert.Contains("coins 220 ", game.Shows()[4][1]);
-			Assert.Contains("log EtceteraAndroid", game.output);
+			Assert.Contains("log EtceteraAndroid: share", game.output);
+			Assert.Contains("log TwitterCombo: posted ", game.output);
 		}
 	}
 
