@@ -70,7 +70,13 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				SetupChallenge(i);
 			}
-			DoPageLabel(0.5f, posY + 0.05f, i + 1, GetText(challengeChoices[i].descId), drawUpdate);
+			// The theme challenge names its category and theme, as ShowChallengeDescription does.
+			string desc = GetText(challengeChoices[i].descId);
+			if (challengeChoices[i].type == ChallengeType.THEME_WINS)
+			{
+				desc += " " + QuizLanguage.localisedTextArray[(int)challengeChoices[i].category, (int)QuizLanguage.languageUsed] + ": " + QuizLanguage.localisedTextArray[11 + (int)challengeChoices[i].category * TWEETCHANCEPERCENTAGE + (int)challengeChoices[i].theme, (int)QuizLanguage.languageUsed];
+			}
+			DoPageLabel(0.5f, posY + 0.05f, i + 1, desc, drawUpdate);
 		}
 	}
 

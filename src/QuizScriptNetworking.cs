@@ -48,7 +48,8 @@ public static class QuizScriptNetworking
 	}
 
 	private const float MATCHMAKING_WAIT_TIME = 10f;
-	private const float ROUND_TIME = 90f;
+	// A timed challenge counts a finish with 50 s left as "within 10s".
+	private const float ROUND_TIME = 60f;
 	private const float TRAINING_ANSWER_TIME = 12f;
 	private const string TRAINING_PLAYER_ID = "training_opponent";
 

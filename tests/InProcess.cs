@@ -48,14 +48,17 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 		return game.GetType(type).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 	}
 
-	// Calls first once, before the start reads its first input line: the scene is built, Awake has run.
+	// Calls first once, before the start reads its first input line: the scene is built, Awake has run;
+	// then each (if given) with every line, before the start runs it.
 	private class FirstLineReader : StringReader
 	{
 		private Action first;
+		private Action<string> each;
 
-		public FirstLineReader(string input, Action first) : base(input)
+		public FirstLineReader(string input, Action first, Action<string> each) : base(input)
 		{
 			this.first = first;
+			this.each = each;
 		}
 
 		public override string ReadLine()
@@ -65,13 +68,18 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 				first();
 				first = null;
 			}
-			return base.ReadLine();
+			string line = base.ReadLine();
+			if (each != null && line != null)
+			{
+				each(line);
+			}
+			return line;
 		}
 	}
 
 	// Runs the start on the input lines (';' between them) with the game's PlayerPrefs in prefs;
-	// first (if given) runs after Awake, before the first line.
-	public string Run(Game prefs, string input, Action first = null)
+	// first (if given) runs after Awake, before the first line; each (if given) before every line.
+	public string Run(Game prefs, string input, Action first = null, Action<string> each = null)
 	{
 		TextReader oldIn = Console.In;
 		TextWriter oldOut = Console.Out;
@@ -81,7 +89,7 @@ public class InProcess : AssemblyLoadContext, System.IDisposable
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs.prefs);
 		try
 		{
-			Console.SetIn(new FirstLineReader(input.Replace(";", "\n") + "\nquit\n", first));
+			Console.SetIn(new FirstLineReader(input.Replace(";", "\n") + "\nquit\n", first, each));
 			Console.SetOut(output);
 			Console.SetError(errors);
 			example.GetType("Program").GetMethod("Main").Invoke(null, new object[] { new string[0] });

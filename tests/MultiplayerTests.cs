@@ -5,7 +5,7 @@ public class MultiplayerTests
 	[Fact]
 	public void TrainingMatchRunsFromMatchmakingToTheResultsRewardAndLevelBoard()
 	{
-		using (Game game = new Game().Veteran().Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 432;wait 2;tap 240 240;wait 2;tap 240 136;wait 2;tap 240 176;wait 2;show;wait 10;show;wait 92;show;tap 240 400;wait 2;tap 240 400;wait 8;show"))
+		using (Game game = new Game().Veteran().Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 432;wait 2;tap 240 240;wait 2;tap 240 136;wait 2;tap 240 176;wait 2;show;wait 10;show;wait 62;show;tap 240 400;wait 2;tap 240 400;wait 8;show"))
 		{
 			Assert.Equal("MULTIPLAY_SETUP_MATCHMAKING", game.Page(0));
 			Assert.Equal("PLAY_MULTIPLAYER_DOPUZZLE", game.Page(1));
