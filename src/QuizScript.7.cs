@@ -125,7 +125,9 @@ public partial class QuizScript : MonoBehaviour
 				}
 				break;
 			case tweetBotState.FINISH_TWEET_STAGE_3:
-				if(tweetUpdateTimer > 2f && rewardState == RewardState.WAIT_FOR_PRESS)
+				// The share chest posts on its own while the bot is active, so it may be posting
+				// already.
+				if(tweetUpdateTimer > 2f && (rewardState == RewardState.WAIT_FOR_PRESS || dopuzzlestate == dopuzzleSubtstate.SHOW_AWARD_SCREEN_POSTING))
 				{
 					Tweet_Button_3_Pressed = true;
 					tweetUpdateTimer = 0f;
@@ -456,6 +458,8 @@ public partial class QuizScript : MonoBehaviour
 											if(autoBotSeed >= max)
 											{
 												autoBotSeed = 0;
+												// The next theme's first seed is laid out anew too.
+												doneAutobotmultigeninit = false;
 												AutoBotPreTheme ++;
 												if(AutoBotPreTheme > 10)
 												{

@@ -66,16 +66,6 @@ public partial class QuizScript : MonoBehaviour {
 				tweetState = tweetBotState.INIT;
 			}
 			TwitterBotUpdate();
-
-			// The AutoBot walks every language up to MAX_TEMP, as its back-out step does.
-			if (AutoBot && AutoBotLanguages == null)
-			{
-				AutoBotLanguages = new QuizLanguage.Language[(int)QuizLanguage.Language.MAX_TEMP];
-				for (int i = 0; i < AutoBotLanguages.Length; i++)
-				{
-					AutoBotLanguages[i] = (QuizLanguage.Language)i;
-				}
-			}
 			AutoBotUpdate();
 		}
 

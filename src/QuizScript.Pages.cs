@@ -188,14 +188,20 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private bool DoPageButton(float posX, float posY, int button, string text, bool drawUpdate)
 	{
-		float buttonWidth = Screen.width * 0.8f;
-		float buttonHeight = Screen.height * 0.09f;
+		return DoPageButton(posX, posY, Screen.width * 0.8f, Screen.height * 0.09f, fontSize3, button, text, drawUpdate);
+	}
+
+	/// <summary>
+	/// A bar of any size; the lists use smaller bars with smaller text.
+	/// </summary>
+	private bool DoPageButton(float posX, float posY, float buttonWidth, float buttonHeight, int fontSize, int button, string text, bool drawUpdate)
+	{
 		if (drawUpdate)
 		{
 			GUI.color = colourLevel4;
 			DrawButtonScale(posX, posY, buttonWidth, buttonHeight, button);
 			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize3;
+			questionButtonInvisStyle.fontSize = fontSize;
 			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 			DrawButtonText(posX, posY, buttonWidth, buttonHeight, button, text);
 			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
@@ -211,12 +217,17 @@ public partial class QuizScript : MonoBehaviour {
 
 	private void DoPageLabel(float posX, float posY, int button, string text, bool drawUpdate)
 	{
+		DoPageLabel(posX, posY, Screen.width * 0.9f, Screen.height * 0.06f, button, text, drawUpdate);
+	}
+
+	private void DoPageLabel(float posX, float posY, float labelWidth, float labelHeight, int button, string text, bool drawUpdate)
+	{
 		if (drawUpdate)
 		{
 			GUI.color = colourNormal;
 			questionButtonInvisStyle.fontSize = fontSize4_smallest;
 			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			DrawButtonText(posX, posY, Screen.width * 0.9f, Screen.height * 0.06f, button, text);
+			DrawButtonText(posX, posY, labelWidth, labelHeight, button, text);
 			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
 		}
 	}

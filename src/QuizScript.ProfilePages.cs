@@ -20,34 +20,34 @@ public partial class QuizScript : MonoBehaviour {
 		DoPageLabel(0.5f, 0.23f, 2, GetText(QuizLanguage.textId.TEXTID_CURRENTBADGE) + " " + playerdata.badge, drawUpdate);
 		DoPageLabel(0.5f, 0.28f, 2, GetText(QuizLanguage.textId.TEXTID_COUNTRY) + " " + playerdata.country, drawUpdate);
 
-		if (DoProfileButton(0.5f, 0.36f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + playerdata.level, drawUpdate))
+		if (DoPageButton(0.5f, 0.36f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 1, GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + playerdata.level, drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_LEVEL);
 		}
-		else if (DoProfileButton(0.5f, 0.445f, 0.8f, 2, GetText(QuizLanguage.textId.TEXTID_TITLE), drawUpdate))
+		else if (DoPageButton(0.5f, 0.445f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 2, GetText(QuizLanguage.textId.TEXTID_TITLE), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_TITLE);
 		}
-		else if (DoProfileButton(0.5f, 0.53f, 0.8f, 3, GetText(QuizLanguage.textId.TEXTID_BADGE), drawUpdate))
+		else if (DoPageButton(0.5f, 0.53f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 3, GetText(QuizLanguage.textId.TEXTID_BADGE), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_AVATAR);
 		}
-		else if (DoProfileButton(0.5f, 0.615f, 0.8f, 4, GetText(QuizLanguage.textId.TEXTID_COUNTRY), drawUpdate))
+		else if (DoPageButton(0.5f, 0.615f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 4, GetText(QuizLanguage.textId.TEXTID_COUNTRY), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_COUNTRY);
 		}
-		else if (DoProfileButton(0.5f, 0.70f, 0.8f, 5, GetText(QuizLanguage.textId.TEXTID_ACHIEVEMENTS), drawUpdate))
+		else if (DoPageButton(0.5f, 0.70f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 5, GetText(QuizLanguage.textId.TEXTID_ACHIEVEMENTS), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_ACHIEVEMENTS);
 		}
-		else if (DoProfileButton(0.5f, 0.785f, 0.8f, 6, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERLEVELS), drawUpdate))
+		else if (DoPageButton(0.5f, 0.785f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 6, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERLEVELS), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.PROFILE_MULTILEVEL);
 		}
 
 		if (QuizProfile.UserSignedIn)
 		{
-			if (DoProfileButton(0.5f, 0.87f, 0.8f, 7, GetText(QuizLanguage.textId.TEXTID_LOGOUT), drawUpdate))
+			if (DoPageButton(0.5f, 0.87f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 7, GetText(QuizLanguage.textId.TEXTID_LOGOUT), drawUpdate))
 			{
 				QuizProfile.SignTheUserOut();
 			}
@@ -77,7 +77,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			QuizData.Category category = (QuizData.Category)i;
 			string text = QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + i, (int)QuizLanguage.languageUsed] + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + QuizScriptNetworking.NetworkingGetCurrentLevel(category);
-			if (DoProfileButton(0.5f, 0.15f + i * 0.055f, 0.8f, i + 1, text, drawUpdate))
+			if (DoPageButton(0.5f, 0.15f + i * 0.055f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, i + 1, text, drawUpdate))
 			{
 				GetMultiplayerLevelUpdate(i, 0f);
 			}
@@ -97,7 +97,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		for (int i = 0; i < TitlesUnlocked.Count && i < 13; i++)
 		{
-			if (DoProfileButton(0.5f, 0.17f + i * 0.06f, 0.8f, i + 1, GetTitleText(TitlesUnlocked[i]), drawUpdate))
+			if (DoPageButton(0.5f, 0.17f + i * 0.06f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, i + 1, GetTitleText(TitlesUnlocked[i]), drawUpdate))
 			{
 				playerdata.title = TitlesUnlocked[i];
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("title");
@@ -116,7 +116,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		for (int i = 0; i < (int)BadgeSelected.MAX; i++)
 		{
-			if (DoProfileButton(0.14f + i * 0.24f, 0.15f, 0.22f, 1, ((BadgeSelected)i).ToString(), drawUpdate))
+			if (DoPageButton(0.14f + i * 0.24f, 0.15f, Screen.width * 0.22f, Screen.height * 0.05f, fontSize4_smallest, 1, ((BadgeSelected)i).ToString(), drawUpdate))
 			{
 				badgeviewer = (BadgeSelected)i;
 				SortOutDisplayBadges();
@@ -130,7 +130,7 @@ public partial class QuizScript : MonoBehaviour {
 		for (int i = 0; i < badgesGainedShow.Count && i < 20; i++)
 		{
 			Badges badge = badgesGainedShow[i];
-			if (DoProfileButton(0.27f + (i % 2) * 0.46f, 0.24f + (i / 2) * 0.07f, 0.44f, i + 2, badge.ToString(), drawUpdate))
+			if (DoPageButton(0.27f + (i % 2) * 0.46f, 0.24f + (i / 2) * 0.07f, Screen.width * 0.44f, Screen.height * 0.05f, fontSize4_smallest, i + 2, badge.ToString(), drawUpdate))
 			{
 				playerdata.badge = badge;
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("badge");
@@ -150,7 +150,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		for (int i = 0; i < (int)Country.MAX; i++)
 		{
-			if (DoProfileButton(0.27f + (i % 2) * 0.46f, 0.15f + (i / 2) * 0.065f, 0.44f, i + 1, ((Country)i).ToString(), drawUpdate))
+			if (DoPageButton(0.27f + (i % 2) * 0.46f, 0.15f + (i / 2) * 0.065f, Screen.width * 0.44f, Screen.height * 0.05f, fontSize4_smallest, i + 1, ((Country)i).ToString(), drawUpdate))
 			{
 				SetPlayerCounty((Country)i);
 				QuizLoadSave.SaveIndividualUnityPlayerPrefs("country");
@@ -176,11 +176,11 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				progress += " / " + QuizAchivements.GetAchievementPointsNeeded(i, done);
 			}
-			DoProfileLabel(0.35f, posY, 0.6f, i + 1, progress, drawUpdate);
+			DoPageLabel(0.35f, posY, Screen.width * 0.6f, Screen.height * 0.05f, i + 1, progress, drawUpdate);
 
 			if (QuizAchivements.CanRewardBeClaimed(i))
 			{
-				if (DoProfileButton(0.83f, posY, 0.3f, i + 1, GetText(QuizLanguage.textId.TEXTID_CLAIMREWARD), drawUpdate))
+				if (DoPageButton(0.83f, posY, Screen.width * 0.3f, Screen.height * 0.05f, fontSize4_smallest, i + 1, GetText(QuizLanguage.textId.TEXTID_CLAIMREWARD), drawUpdate))
 				{
 					QuizAchivements.ClaimAchievementReward((QuizAchivements.achivementType)i);
 					PlayClaimAchievementSound();
@@ -188,7 +188,7 @@ public partial class QuizScript : MonoBehaviour {
 			}
 			else
 			{
-				DoProfileLabel(0.83f, posY, 0.3f, i + 1, done + " / " + QuizAchivements.ACHIEVEMENTLEVELMAX, drawUpdate);
+				DoPageLabel(0.83f, posY, Screen.width * 0.3f, Screen.height * 0.05f, i + 1, done + " / " + QuizAchivements.ACHIEVEMENTLEVELMAX, drawUpdate);
 			}
 		}
 	}
@@ -299,43 +299,5 @@ public partial class QuizScript : MonoBehaviour {
 	private static string GetTitleText(QuizData.Titles title)
 	{
 		return QuizLanguage.localisedTextArray[(int)QuizLanguage.TitleTextIds[(int)title], (int)QuizLanguage.languageUsed];
-	}
-
-	/// <summary>
-	/// A smaller menu bar than DoPageButton's, width a share of the screen width.
-	/// </summary>
-	private bool DoProfileButton(float posX, float posY, float width, int button, string text, bool drawUpdate)
-	{
-		float buttonWidth = Screen.width * width;
-		float buttonHeight = Screen.height * 0.05f;
-		if (drawUpdate)
-		{
-			GUI.color = colourLevel4;
-			DrawButtonScale(posX, posY, buttonWidth, buttonHeight, button);
-			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize4_smallest;
-			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			DrawButtonText(posX, posY, buttonWidth, buttonHeight, button, text);
-			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
-			return false;
-		}
-		if (wantedQuizState == currentQuizState && ButtonPressed(posX, posY, buttonWidth, buttonHeight))
-		{
-			PlayMenuClickSound();
-			return true;
-		}
-		return false;
-	}
-
-	private void DoProfileLabel(float posX, float posY, float width, int button, string text, bool drawUpdate)
-	{
-		if (drawUpdate)
-		{
-			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize4_smallest;
-			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			DrawButtonText(posX, posY, Screen.width * width, Screen.height * 0.05f, button, text);
-			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
-		}
 	}
 }

@@ -4,31 +4,6 @@ using Prime31;
 
 public partial class QuizScript : MonoBehaviour {
 
-	/// <summary>
-	/// A bar of the select pages with its text; on the input pass, true when it is tapped while no
-	/// page change is running. button is the offset slot the page's SetupOffsets case moves.
-	/// </summary>
-	private bool DoSelectButton(float posX, float posY, float buttonWidth, float buttonHeight, int button, string text, bool drawUpdate)
-	{
-		if (drawUpdate)
-		{
-			GUI.color = colourLevel4;
-			DrawButtonScale(posX, posY, buttonWidth, buttonHeight, button);
-			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize4_smallest;
-			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			DrawButtonText(posX, posY, buttonWidth, buttonHeight, button, text);
-			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
-			return false;
-		}
-		if (wantedQuizState == currentQuizState && ButtonPressed(posX, posY, buttonWidth, buttonHeight))
-		{
-			PlayMenuClickSound();
-			return true;
-		}
-		return false;
-	}
-
 	private static string GetThemeName(QuizData.Category category, int theme)
 	{
 		return QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizLanguage.numTiers + theme, (int)QuizLanguage.languageUsed];
@@ -41,7 +16,7 @@ public partial class QuizScript : MonoBehaviour {
 		for (int i = 0; i < (int)QuizData.Category.MAX; i++)
 		{
 			string name = GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + i));
-			if (DoSelectButton(0.5f, 0.165f + i * 0.08f, Screen.width * 0.8f, Screen.height * 0.065f, i + 1, name, drawUpdate))
+			if (DoPageButton(0.5f, 0.165f + i * 0.08f, Screen.width * 0.8f, Screen.height * 0.065f, fontSize4_smallest, i + 1, name, drawUpdate))
 			{
 				doingDailyPuzzles = false;
 				currentCategory = (QuizData.Category)i;
@@ -73,14 +48,14 @@ public partial class QuizScript : MonoBehaviour {
 				GUI.DrawTexture(new Rect(Screen.width * 0.05f + offsetsPosX[i + 1], Screen.height * (posY - 0.03f), Screen.height * 0.06f, Screen.height * 0.06f), GetThemePic(currentCategory, (QuizData.Theme)theme));
 				DoPageLabel(0.9f, posY, i + 1, CalculateThemeCompletePercent(theme) + "%", drawUpdate);
 			}
-			if (DoSelectButton(0.5f, posY, Screen.width * 0.6f, Screen.height * 0.06f, i + 1, GetThemeName(currentCategory, theme), drawUpdate))
+			if (DoPageButton(0.5f, posY, Screen.width * 0.6f, Screen.height * 0.06f, fontSize4_smallest, i + 1, GetThemeName(currentCategory, theme), drawUpdate))
 			{
 				currentTheme = (QuizData.Theme)theme;
 				SetWantedQuizState(NewQuizState.PLAY_PUZZLE_SELECT);
 			}
 		}
 
-		if (themePages > 1 && DoSelectButton(0.5f, 0.93f, Screen.width * 0.3f, Screen.height * 0.06f, 10, (currentThemePage + 1) + "/" + themePages, drawUpdate))
+		if (themePages > 1 && DoPageButton(0.5f, 0.93f, Screen.width * 0.3f, Screen.height * 0.06f, fontSize4_smallest, 10, (currentThemePage + 1) + "/" + themePages, drawUpdate))
 		{
 			currentThemePage = (currentThemePage + 1) % themePages;
 		}
@@ -302,7 +277,7 @@ public partial class QuizScript : MonoBehaviour {
 				state = GetText(QuizLanguage.textId.TEXTID_PLAYEXC);
 			}
 
-			if (DoSelectButton(0.5f, posY, Screen.width * 0.9f, Screen.height * 0.085f, day + 1, name + " - " + state, drawUpdate) && !future)
+			if (DoPageButton(0.5f, posY, Screen.width * 0.9f, Screen.height * 0.085f, fontSize4_smallest, day + 1, name + " - " + state, drawUpdate) && !future)
 			{
 				if (completed && DailyPuzzleHasLeaderboard(dailypuzzle))
 				{
@@ -323,11 +298,11 @@ public partial class QuizScript : MonoBehaviour {
 
 		int previousWeek = (currentWeek + DAILY_PUZZLE_WEEKS - 1) % DAILY_PUZZLE_WEEKS;
 		int nextWeek = (currentWeek + 1) % DAILY_PUZZLE_WEEKS;
-		if (previousWeek != maxWeek && DoSelectButton(0.27f, 0.9f, Screen.width * 0.4f, Screen.height * 0.07f, 8, GetText(QuizLanguage.textId.TEXTID_WEEKCAPS) + " " + (previousWeek + 1), drawUpdate))
+		if (previousWeek != maxWeek && DoPageButton(0.27f, 0.9f, Screen.width * 0.4f, Screen.height * 0.07f, fontSize4_smallest, 8, GetText(QuizLanguage.textId.TEXTID_WEEKCAPS) + " " + (previousWeek + 1), drawUpdate))
 		{
 			currentWeek = previousWeek;
 		}
-		if (currentWeek != maxWeek && DoSelectButton(0.73f, 0.9f, Screen.width * 0.4f, Screen.height * 0.07f, 8, GetText(QuizLanguage.textId.TEXTID_WEEKCAPS) + " " + (nextWeek + 1), drawUpdate))
+		if (currentWeek != maxWeek && DoPageButton(0.73f, 0.9f, Screen.width * 0.4f, Screen.height * 0.07f, fontSize4_smallest, 8, GetText(QuizLanguage.textId.TEXTID_WEEKCAPS) + " " + (nextWeek + 1), drawUpdate))
 		{
 			currentWeek = nextWeek;
 		}
