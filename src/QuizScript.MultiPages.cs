@@ -6,6 +6,12 @@ public partial class QuizScript : MonoBehaviour {
 	private static bool multiResultGiven;
 	// After the reward chest the level board is read again, so a new level shows on it.
 	private static bool multiRewardLeaderboardAsked;
+	// Hints taken since the match began (GetMultiHintLimit caps them), and the opponent's score as
+	// last drawn.
+	private static int multiHintsUsed;
+	private static int multiOpponentScore;
+	// The round clock ticks at each second it shows in its last MULTI_COUNTDOWN_TIME.
+	private const float MULTI_COUNTDOWN_TIME = 5f;
 
 	/// <summary>
 	/// Find a match, and the challenges once any multiplayer level is above 2.
@@ -66,7 +72,7 @@ public partial class QuizScript : MonoBehaviour {
 		for (int i = 0; i < challengeChoices.Length; i++)
 		{
 			float posY = 0.25f + i * 0.13f;
-			if (DoMultiListButton(posY, i + 1, GetText(challengeChoices[i].textId) + "  " + GetText(QuizLanguage.textId.TEXTID_REWARD) + " " + challengeChoices[i].reward, drawUpdate))
+			if (DoPageButton(0.5f, posY, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, i + 1, GetText(challengeChoices[i].textId) + "  " + GetText(QuizLanguage.textId.TEXTID_REWARD) + " " + challengeChoices[i].reward, drawUpdate))
 			{
 				SetupChallenge(i);
 			}
@@ -74,7 +80,7 @@ public partial class QuizScript : MonoBehaviour {
 			string desc = GetText(challengeChoices[i].descId);
 			if (challengeChoices[i].type == ChallengeType.THEME_WINS)
 			{
-				desc += " " + QuizLanguage.localisedTextArray[(int)challengeChoices[i].category, (int)QuizLanguage.languageUsed] + ": " + QuizLanguage.localisedTextArray[11 + (int)challengeChoices[i].category * TWEETCHANCEPERCENTAGE + (int)challengeChoices[i].theme, (int)QuizLanguage.languageUsed];
+				desc += " " + QuizLanguage.localisedTextArray[(int)challengeChoices[i].category, (int)QuizLanguage.languageUsed] + ": " + GetThemeName(challengeChoices[i].category, (int)challengeChoices[i].theme);
 			}
 			DoPageLabel(0.5f, posY + 0.05f, i + 1, desc, drawUpdate);
 		}
@@ -94,7 +100,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				text += "  " + GetText(QuizLanguage.textId.TEXTID_NEWLEVEL);
 			}
-			if (DoMultiListButton(0.17f + i * 0.07f, i + 1, text, drawUpdate))
+			if (DoPageButton(0.5f, 0.17f + i * 0.07f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, i + 1, text, drawUpdate))
 			{
 				currentCategory = (QuizData.Category)i;
 				currentThemePage = 0;
@@ -115,7 +121,7 @@ public partial class QuizScript : MonoBehaviour {
 		if (showUnlockPuzzleDialog)
 		{
 			int cost = GetMultiUnlockCost(currentCategory, puzzleNeedingUnlock);
-			DoPageLabel(0.5f, 0.25f, 1, QuizLanguage.localisedTextArray[11 + (int)currentCategory * TWEETCHANCEPERCENTAGE + puzzleNeedingUnlock, (int)QuizLanguage.languageUsed], drawUpdate);
+			DoPageLabel(0.5f, 0.25f, 1, GetThemeName(currentCategory, puzzleNeedingUnlock), drawUpdate);
 			DoPageLabel(0.5f, 0.31f, 1, GetText(QuizLanguage.textId.TEXTID_UNLOCKFORSINGLEMULTI), drawUpdate);
 			DoPageLabel(0.5f, 0.37f, 1, GetText(QuizLanguage.textId.TEXTID_COST) + " " + cost, drawUpdate);
 			if (playerdata.coins >= cost && DoPageButton(0.5f, 0.5f, 2, GetText(QuizLanguage.textId.TEXTID_UNLOCKEXC), drawUpdate))
@@ -153,19 +159,19 @@ public partial class QuizScript : MonoBehaviour {
 			}
 			else if (wantedQuizState == currentQuizState && ButtonPressed(posX, 0.14f, buttonWidth, buttonHeight))
 			{
-				PlayMenuClickSound();
+				PlayDifficultyChangedSound();
 				QuizScriptNetworking.SetMultiDifficultySelected((QuizScriptNetworking.multiDifficulty)i);
 			}
 		}
 
 		for (int i = 0; i < (int)QuizData.Theme.MAX; i++)
 		{
-			string text = QuizLanguage.localisedTextArray[11 + (int)currentCategory * TWEETCHANCEPERCENTAGE + i, (int)QuizLanguage.languageUsed];
+			string text = GetThemeName(currentCategory, i);
 			if (!IsPuzzleUnlockedForMulti(currentCategory, i))
 			{
 				text += "  " + GetText(QuizLanguage.textId.TEXTID_UNLOCKEXC);
 			}
-			if (DoMultiListButton(0.22f + i * 0.055f, Mathf.Min(i + 1, 10), text, drawUpdate))
+			if (DoPageButton(0.5f, 0.22f + i * 0.055f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, Mathf.Min(i + 1, 10), text, drawUpdate))
 			{
 				DoSetupMultiMatch(i);
 			}
@@ -185,7 +191,7 @@ public partial class QuizScript : MonoBehaviour {
 		QuizScriptNetworking.multiplayerState state = QuizScriptNetworking.GetCurrentMultiplayerState();
 
 		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_MATCHSETUPCAPS), NewQuizState.MULTIPLAY_THEME_SELECT, drawUpdate);
-		DoPageLabel(0.5f, 0.15f, 1, QuizLanguage.localisedTextArray[(int)currentCategory, (int)QuizLanguage.languageUsed] + ": " + QuizLanguage.localisedTextArray[11 + (int)currentCategory * TWEETCHANCEPERCENTAGE + (int)currentTheme, (int)QuizLanguage.languageUsed], drawUpdate);
+		DoPageLabel(0.5f, 0.15f, 1, QuizLanguage.localisedTextArray[(int)currentCategory, (int)QuizLanguage.languageUsed] + ": " + GetThemeName(currentCategory, (int)currentTheme), drawUpdate);
 
 		switch (state)
 		{
@@ -212,6 +218,10 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				if (!multisetuppuzzle)
 				{
+					if (genmultipuzzlestate == GenerateMultiPuzzleState.INIT)
+					{
+						PlayFoundAMatchSound();
+					}
 					DoMultiPuzzleGenerate(0);
 				}
 				else
@@ -238,6 +248,8 @@ public partial class QuizScript : MonoBehaviour {
 		hasRewardBeenGiven = false;
 		playerHasMultiLevelled = false;
 		multiResultGiven = false;
+		multiHintsUsed = 0;
+		multiOpponentScore = 0;
 		SetWantedQuizState(NewQuizState.PLAY_MULTIPLAYER_DOPUZZLE);
 	}
 
@@ -258,6 +270,16 @@ public partial class QuizScript : MonoBehaviour {
 		DoPageLabel(0.25f, 0.125f, 0, GetText(QuizLanguage.textId.TEXTID_TIMECAPS) + " " + (int)score.multitime, drawUpdate);
 		DoPageLabel(0.75f, 0.125f, 0, playerdata.name + " " + score.scoreP1 + " - " + score.scoreP2 + " " + GetText(QuizLanguage.textId.TEXTID_OPPONENT), drawUpdate);
 
+		if (drawUpdate && score.scoreP2 > multiOpponentScore)
+		{
+			multiOpponentScore = score.scoreP2;
+			PlayMultiOpponentScoredSound();
+		}
+		if (drawUpdate && score.multitime > 0f && score.multitime < MULTI_COUNTDOWN_TIME && (int)score.multitime != multiSoundCountdownTime)
+		{
+			multiSoundCountdownTime = (int)score.multitime;
+			PlayAudioCountdownSound();
+		}
 		if (drawUpdate && wantedQuizState == currentQuizState && score.multitime <= 0f)
 		{
 			tempTrainingModeOn = QuizScriptNetworking.isDoingTrainingMatch();
@@ -370,10 +392,24 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				points += 1;
 			}
-			UpdateChallenge(didIWin, false);
+			UpdateChallenge(didIWin, multiHintsUsed > 0);
+		}
+		if (!didIWin && GetPlayer1Score() < GetPlayer2Score())
+		{
+			PlayMultiLostMatchSound();
+		}
+		// A hint limit boost lasts a number of matches.
+		if (playerdata.hintlimitBoostGames > 0)
+		{
+			playerdata.hintlimitBoostGames--;
+			QuizLoadSave.SaveIndividualUnityPlayerPrefs("hb2");
 		}
 		// Saves the points, the level and the wins.
 		DoMultiplayerPointReward(points);
+		if (playerHasMultiLevelled)
+		{
+			PlayMultiLevelupSound();
+		}
 
 		hasRewardBeenGiven = false;
 		rewardState = RewardState.WAIT_FOR_PRESS;
@@ -478,32 +514,6 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				SetWantedQuizState(NewQuizState.MULTIPLAY_RESULTS_DISCONNECT_OPPONENT);
 			}
-			return true;
-		}
-		return false;
-	}
-
-	/// <summary>
-	/// A list bar with its text, lower than DoPageButton's so a list of ten or more fits.
-	/// </summary>
-	private bool DoMultiListButton(float posY, int button, string text, bool drawUpdate)
-	{
-		float buttonWidth = Screen.width * 0.8f;
-		float buttonHeight = Screen.height * 0.05f;
-		if (drawUpdate)
-		{
-			GUI.color = colourLevel4;
-			DrawButtonScale(0.5f, posY, buttonWidth, buttonHeight, button);
-			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize4_smallest;
-			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			DrawButtonText(0.5f, posY, buttonWidth, buttonHeight, button, text);
-			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
-			return false;
-		}
-		if (wantedQuizState == currentQuizState && ButtonPressed(0.5f, posY, buttonWidth, buttonHeight))
-		{
-			PlayMenuClickSound();
 			return true;
 		}
 		return false;

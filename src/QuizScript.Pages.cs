@@ -182,6 +182,11 @@ public partial class QuizScript : MonoBehaviour {
 		return QuizLanguage.localisedTextArray[(int)id, (int)QuizLanguage.languageUsed];
 	}
 
+	private static string GetThemeName(QuizData.Category category, int theme)
+	{
+		return QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizLanguage.numTiers + theme, (int)QuizLanguage.languageUsed];
+	}
+
 	/// <summary>
 	/// A menu bar with its text; on the input pass, true when it is tapped while no page change
 	/// is running. button is the offset slot the page's SetupOffsets case moves.

@@ -132,13 +132,7 @@ public partial class QuizScript : MonoBehaviour {
 			Badges badge = badgesGainedShow[i];
 			if (DoPageButton(0.27f + (i % 2) * 0.46f, 0.24f + (i / 2) * 0.07f, Screen.width * 0.44f, Screen.height * 0.05f, fontSize4_smallest, i + 2, badge.ToString(), drawUpdate))
 			{
-				playerdata.badge = badge;
-				QuizLoadSave.SaveIndividualUnityPlayerPrefs("badge");
-
-				Dictionary<string, string> tmpDict = new Dictionary<string, string>();
-				tmpDict.Add("Badge", playerdata.badge.ToString());
-				FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_Changed_Badge.ToString(), tmpDict);
-
+				UsePlayerBadge(badge);
 				SetWantedQuizState(NewQuizState.PROFILE_PAGE);
 			}
 		}
@@ -246,13 +240,24 @@ public partial class QuizScript : MonoBehaviour {
 		DoPageLabel(0.5f, 0.36f, 2, rewardbadge.ToString(), drawUpdate);
 		if (DoPageButton(0.5f, 0.55f, 3, GetText(QuizLanguage.textId.TEXTID_USETHISBADGE), drawUpdate))
 		{
-			playerdata.badge = rewardbadge;
-			QuizLoadSave.SaveIndividualUnityPlayerPrefs("badge");
-
-			Dictionary<string, string> tmpDict = new Dictionary<string, string>();
-			tmpDict.Add("Badge", playerdata.badge.ToString());
-			FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_Changed_Badge.ToString(), tmpDict);
+			UsePlayerBadge(rewardbadge);
 		}
+		else if (rewardbadge != Badges.BADGE_INITITAL && DoPageButton(0.5f, 0.68f, 4, GetText(QuizLanguage.textId.TEXTID_SHARE), drawUpdate))
+		{
+			StartCoroutine(saveScreenshotToSDCard(path => {
+				ShareBadgeUnlocked(path);
+			}));
+		}
+	}
+
+	private static void UsePlayerBadge(Badges badge)
+	{
+		playerdata.badge = badge;
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("badge");
+
+		Dictionary<string, string> tmpDict = new Dictionary<string, string>();
+		tmpDict.Add("Badge", playerdata.badge.ToString());
+		FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.PLAY_Changed_Badge.ToString(), tmpDict);
 	}
 
 	private void BadgeMachineRollUpdate()

@@ -63,7 +63,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			return QuizLanguage.localisedTextArray[213 + activeDailyPuzzle, (int)QuizLanguage.languageUsed];
 		}
-		return QuizLanguage.localisedTextArray[11 + (int)currentCategory * 20 + (int)currentTheme, (int)QuizLanguage.languageUsed];
+		return GetThemeName(currentCategory, (int)currentTheme);
 	}
 
 	private static bool IsPuzzleAnswerUsed(int answer)
@@ -139,7 +139,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			message = QuizLanguage.textId.TEXTID_HEREISACLUE;
 		}
-		else if (!GetTutorialFlag(1))
+		else if (isQuestionNumberTutorialOn())
 		{
 			message = QuizLanguage.textId.TEXTID_LETTERSINAWORD;
 		}
@@ -168,9 +168,10 @@ public partial class QuizScript : MonoBehaviour {
 		}
 
 		DoPageLabel(0.5f, 0.12f, 1, GetText(message), drawUpdate);
-		if (waitForNext && DoPuzzleBar(0.87f, 0.57f, 0.22f, 0.05f, GetText(QuizLanguage.textId.TEXTID_NEXT), drawUpdate))
+		if (waitForNext && DoPuzzleBar(0.87f, 0.57f, 0.22f, 0.05f, GetText(QuizLanguage.textId.TEXTID_NEXT), drawUpdate) && CanTutorialBeAdvanced())
 		{
 			PlayMenuClickSound();
+			tutorialTimer = 0f;
 			if (!GetTutorialFlag(0))
 			{
 				SetTutorialFlag(0);
@@ -314,6 +315,18 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			DoPageLabel(0.5f, 0.15f, 1, GetText(QuizLanguage.textId.TEXTID_PRESSTOGETAHINT), drawUpdate);
 		}
+		// A match allows GetMultiHintLimit hints; the store raises the limit.
+		else if (QuizScriptNetworking.DoingMultiplayerMatch())
+		{
+			int hintsLeft = GetMultiHintLimit() - multiHintsUsed;
+			DoPageLabel(0.5f, 0.15f, 1, GetText(QuizLanguage.textId.TEXTID_HINTSLEFT) + " " + hintsLeft, drawUpdate);
+			if (hintsLeft <= 0)
+			{
+				DoPageLabel(0.5f, 0.28f, 1, GetText(QuizLanguage.textId.TEXTID_NOHINTSLEFT), drawUpdate);
+				DoPageLabel(0.5f, 0.34f, 1, GetText(QuizLanguage.textId.TEXTID_RAISELIMITATSTORE), drawUpdate);
+				return;
+			}
+		}
 
 		if (dopuzzlestate == dopuzzleSubtstate.HINT_NORMAL_VIDEO)
 		{
@@ -322,6 +335,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				if (QuizAds.DidVCAdSucceed())
 				{
+					FlagVideoviewEvent(dopuzzlestate.ToString());
 					GivePuzzleHint();
 				}
 				else if (QuizAds.DidVCAdFail())
@@ -365,6 +379,12 @@ public partial class QuizScript : MonoBehaviour {
 		currentHintWanted = -1;
 		dopuzzlestate = dopuzzleSubtstate.PLAY;
 		SetTutorialFlag(6);
+
+		multiHintsUsed++;
+		playerdata.numHintsUsed++;
+		QuizLoadSave.SaveIndividualUnityPlayerPrefs("numHintsUsed");
+		QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Hints_Used, 1);
+		DoFlurryHintEvent();
 	}
 
 	/// <summary>

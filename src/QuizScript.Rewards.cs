@@ -25,10 +25,12 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
 
+		PlayXpTickSound();
 		if (levelsGained > 0)
 		{
 			PlayLeveUpSound();
 			QuizAchivements.IncrementAchivements(QuizAchivements.achivementType.Level, levelsGained);
+			DoFlurryLevelGainedEvent();
 		}
 	}
 

@@ -4,11 +4,6 @@ using Prime31;
 
 public partial class QuizScript : MonoBehaviour {
 
-	private static string GetThemeName(QuizData.Category category, int theme)
-	{
-		return QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizLanguage.numTiers + theme, (int)QuizLanguage.languageUsed];
-	}
-
 	private void DoCategorySelectPage(bool drawUpdate)
 	{
 		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_SELECTACATCAPS), NewQuizState.FRONT_PAGE, drawUpdate);
@@ -350,6 +345,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				if (QuizAds.DidVCAdSucceed())
 				{
+					FlagVideoviewEvent(currentQuizState.ToString());
 					QuizAds.ResetAdReward();
 					UnlockDailyPuzzle(activeDailyPuzzle);
 					StartDailyPuzzle(activeDailyPuzzle);

@@ -286,6 +286,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			if (QuizAds.DidVCAdSucceed())
 			{
+				FlagVideoviewEvent(currentQuizState.ToString());
 				watchvideocoinsreward = QuizAds.GeAdReward();
 				GivePlayerCoins(watchvideocoinsreward, GetText(QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_ADREWARD));
 				QuizAds.ResetAdReward();
