@@ -22,13 +22,15 @@ public class PuzzleTests
 	}
 
 	[Fact]
-	public void HintCostsCoinsAndIsRefusedWithoutThem()
+	public void HintCostsCoinsIsRefusedWithoutThemAndComesWithAVideo()
 	{
-		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;show;tap 240 184;wait 1;tap 240 304;wait 1;show"))
+		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;show;tap 240 184;wait 1;tap 240 304;wait 1;show;tap 240 40;wait 1;tap 240 224;wait 1;tap 240 400;wait 3;show"))
 		{
 			Assert.Contains("coins 20 ", game.Shows()[0][1]);
-			Assert.True(game.Shown("No Hints Left"));
+			Assert.True(game.Shown("No Hints Left", 1));
 			Assert.Contains("coins 20 ", game.Shows()[1][1]);
+			Assert.Equal(2, game.output.Split("log AudioSource.Play audioGetAHint").Length - 1);
+			Assert.Contains("coins 20 ", game.Shows()[2][1]);
 		}
 	}
 }

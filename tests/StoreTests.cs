@@ -44,4 +44,17 @@ public class PaidStoreTests
 			Assert.Contains("coins 900 ", game.output);
 		}
 	}
+
+	[Fact]
+	public void OfferwallPointsArePaidAsCoinsAndSpent()
+	{
+		using (Game game = new Game().Veteran())
+		using (InProcess run = new InProcess())
+		{
+			run.Call("TapjoyUnity.Tapjoy", "EarnCurrencyForTest", 50);
+			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 30;show;wait 30;show");
+			Assert.Contains("coins 150 ", game.Shows()[0][1]);
+			Assert.Contains("coins 150 ", game.Shows()[1][1]);
+		}
+	}
 }

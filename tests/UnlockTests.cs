@@ -14,3 +14,20 @@ public class UnlockTests
 		}
 	}
 }
+
+public class TierUnlockTests
+{
+	[Fact]
+	public void ThemeIsUnlockedWithCoinsForBothModes()
+	{
+		using (Game game = new Game().Veteran())
+		{
+			System.IO.File.AppendAllText(game.prefs, "i\tcoins\t1000\n");
+			game.Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 432;wait 2;tap 240 240;wait 2;tap 240 136;wait 2;tap 240 220;wait 2;show;tap 240 400;wait 2;show;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 188;wait 2;show");
+			Assert.True(game.Shown("Cost 250", 0));
+			Assert.Contains("coins 850 ", game.Shows()[1][1]);
+			Assert.True(game.Shown("World Capitals", 1));
+			Assert.Contains("label \"PLAY!\" 72 688 ", game.output);
+		}
+	}
+}
