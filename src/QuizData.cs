@@ -162,14 +162,9 @@ public class QuizData
 		HandheldFun = TIER_11,
 	}
 
+	// A puzzle's index within its theme; callers only cast to and from int.
 	public enum Puzzle
 	{
-		PUZZLE_1,
-		PUZZLE_2,
-		PUZZLE_3,
-		PUZZLE_4,
-		PUZZLE_5,
-		MAX
 	}
 
 	/// <summary>
@@ -178,8 +173,7 @@ public class QuizData
 	/// </summary>
 	public enum Titles
 	{
-		TITLE_INITIAL_TITLE,
-		MAX = 1 + QuizLanguage.numCategories * QuizLanguage.numTiers
+		TITLE_INITIAL_TITLE
 	}
 
 	// most pieces one answer splits into

@@ -45,7 +45,6 @@ public class QuizEditor : MonoBehaviour
 	public static bool GenerateImmediatePuzzle(bool useseed, int puzzleGenCount, int seedToExamine)
 	{
 		string[] answers = new string[QuizLanguage.numQuestionsPerPuzzle];
-		bool[] used = new bool[QuizLanguage.numQuestionsPerPuzzle];
 		int[][] split = new int[QuizLanguage.numQuestionsPerPuzzle][];
 
 		for (int i = 0; i < answers.Length; i++)
@@ -54,12 +53,11 @@ public class QuizEditor : MonoBehaviour
 			split[i] = new int[QuizData.MAXANSWERSPLITS];
 		}
 
-		bool generated = LayOutPuzzle(answers, used, split);
+		bool generated = LayOutPuzzle(answers, QuizScript.immediatePuzzleAnswerUsed, split);
 
 		for (int i = 0; i < answers.Length; i++)
 		{
-			QuizScript.immediatePuzzleAnswerUsed[i] = used[i];
-			QuizScript.immediatePuzzleAnswerIncluded[i] = used[i];
+			QuizScript.immediatePuzzleAnswerIncluded[i] = QuizScript.immediatePuzzleAnswerUsed[i];
 
 			for (int k = 0; k < QuizData.MAXANSWERSPLITS; k++)
 			{

@@ -12,6 +12,6 @@ public partial class QuizLanguage : MonoBehaviour {
 	public const int MEDTXT_ID = (int)FontSizes.Med;
 	public const int LARGETXT_ID = (int)FontSizes.Large;
 
-	// Unlocking a tier buys its five puzzles at 50 coins each, as GetMultiUnlockCost charges.
+	// Coins to unlock one puzzle, the price GetMultiUnlockCost asks for each locked puzzle.
 	public const int PACK_COST_TIER_PURCHASE = 50;
 }

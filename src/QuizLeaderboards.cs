@@ -4,25 +4,16 @@ using UnityEngine;
 using Prime31;
 
 /// <summary>
-/// Writes the game's scores to the Play Games leaderboards and reads the tables back: the category
-/// boards after a puzzle, the daily puzzle boards, the multiplayer level board of each category and
-/// the multiplayer wins boards. The fetches run from Update once they are wanted.
+/// Writes the game's scores to the Play Games leaderboards and keeps today's date. Update reads
+/// back the multiplayer level board of a category once it is wanted; the daily puzzle boards are
+/// read where they are shown.
 /// </summary>
 public class QuizLeaderboards : MonoBehaviour
 {
+	// One board a category, cast from QuizData.Category; MAX is none asked for yet.
 	public enum LevelLeaderboard
 	{
-		GEOGRAPHY_1,
-		GENERAL_KNOWLEDGE_2,
-		LIFESTYLE_3,
-		LITERATURE_4,
-		MOVIES_5,
-		MUSIC_6,
-		SCIENCE_AND_NATURE_7,
-		SPORTS_8,
-		TOYS_AND_GAMES_9,
-		TV_10,
-		MAX
+		MAX = (int)QuizData.Category.MAX
 	}
 
 	public enum ProfileImageRequestLocation
@@ -37,20 +28,17 @@ public class QuizLeaderboards : MonoBehaviour
 
 	public enum GetDailyLoginTimeState
 	{
-		INIT,
-		DONE
+		INIT
 	}
 
 	public enum GetDailyLeaderboardState
 	{
-		INIT,
-		DONE
+		INIT
 	}
 
 	public enum GetMultiWinsLeaderboardState
 	{
-		INIT,
-		DONE
+		INIT
 	}
 
 	public struct LevelLeaderboardEntry
@@ -77,17 +65,16 @@ public class QuizLeaderboards : MonoBehaviour
 	public static string[] dailyLeaderboardsAndroidAndiOS = new string[] {
 		"leaderboard_daily_1", "leaderboard_daily_2", "leaderboard_daily_3", "leaderboard_daily_4",
 		"leaderboard_daily_5", "leaderboard_daily_6", "leaderboard_daily_7" };
-	private const string MULTIWINSTODAYLEADERBOARD = "leaderboard_multiwins_today";
-	private const string MULTIWINSALLTIMELEADERBOARD = "leaderboard_multiwins_alltime";
 
 	public static Friend[] friendsArray = new Friend[0];
 
 	public static bool gotTodaysDate;
 	public static DateTime todaysDate;
+	// QuizScript resets these when the day changes; nothing waits on them: the daily boards are
+	// read where they are shown and no page shows the wins boards.
 	public static GetDailyLoginTimeState dailyLoginTimeState;
 	public static bool gotDailyLeaderboardUpdate;
 	public static GetDailyLeaderboardState dailyLeaderboardState;
-
 	public static bool wantMultiWinsTodayLeaderboards = true;
 	public static GetMultiWinsLeaderboardState multiwinsTodayLeaderboardState;
 	public static bool wantMultiWinsAllTimeLeaderboards = true;
@@ -111,38 +98,13 @@ public class QuizLeaderboards : MonoBehaviour
 			// Today comes from the device's clock.
 			todaysDate = DateTime.Today;
 			gotTodaysDate = true;
-			dailyLoginTimeState = GetDailyLoginTimeState.DONE;
-		}
-
-		if (gotTodaysDate && dailyLeaderboardState == GetDailyLeaderboardState.INIT && QuizProfile.UserSignedIn)
-		{
-			gotDailyLeaderboardUpdate = true;
-			dailyLeaderboardState = GetDailyLeaderboardState.DONE;
-		}
-
-		if (wantMultiWinsTodayLeaderboards && multiwinsTodayLeaderboardState == GetMultiWinsLeaderboardState.INIT && QuizProfile.UserSignedIn)
-		{
-			QuizScript.PlayerDataStruct data = QuizScript.PlayerData;
-			data.multiWinsTodayRank = GetOwnRank(MULTIWINSTODAYLEADERBOARD);
-			QuizScript.PlayerData = data;
-			wantMultiWinsTodayLeaderboards = false;
-			multiwinsTodayLeaderboardState = GetMultiWinsLeaderboardState.DONE;
-		}
-
-		if (wantMultiWinsAllTimeLeaderboards && multiwinsAllTimeLeaderboardState == GetMultiWinsLeaderboardState.INIT && QuizProfile.UserSignedIn)
-		{
-			QuizScript.PlayerDataStruct data = QuizScript.PlayerData;
-			data.multiWinsAllTimeRank = GetOwnRank(MULTIWINSALLTIMELEADERBOARD);
-			QuizScript.PlayerData = data;
-			wantMultiWinsAllTimeLeaderboards = false;
-			multiwinsAllTimeLeaderboardState = GetMultiWinsLeaderboardState.DONE;
 		}
 
 		if (wantLevelLeaderboards && !gotLevelLeaderboards && Time.realtimeSinceStartup >= levelLeaderboardFetchTime)
 		{
 			List<GPGScore> scores = PlayGameServices.getScores(GetMultiLevelLeaderboardId(wantedLevelLeaderboard));
 			levelLeaderboardScoreboardCount = FillLevelLeaderboard(levelLeaderboardsWorld, scores);
-			// One player on this machine: the friends table is the same as the world table.
+			// getScores has no friends collection, so the friends table shows the world table.
 			levelLeaderboardScoreboardCountSocial = FillLevelLeaderboard(levelLeaderboardsFriends, scores);
 			gotLevelLeaderboards = true;
 		}
@@ -165,19 +127,6 @@ public class QuizLeaderboards : MonoBehaviour
 			}
 		}
 		return count;
-	}
-
-	private static int GetOwnRank(string leaderboardId)
-	{
-		List<GPGScore> scores = PlayGameServices.getScores(leaderboardId);
-		for (int i = 0; i < scores.Count; i++)
-		{
-			if (scores[i].playerId == PlayGameServices.LOCAL_PLAYER_ID)
-			{
-				return scores[i].rank;
-			}
-		}
-		return 0;
 	}
 
 	private static string GetMultiLevelLeaderboardId(int category)
@@ -229,22 +178,18 @@ public class QuizLeaderboards : MonoBehaviour
 		return dailyPuzzle % 7;
 	}
 
+	/// <summary>
+	/// The daily boards are read each time they are shown, so nothing is kept to reset.
+	/// </summary>
 	public static void ResetDailyLeaderboardTimes()
 	{
-		gotDailyLeaderboardUpdate = false;
-		dailyLeaderboardState = GetDailyLeaderboardState.INIT;
 	}
 
 	/// <summary>
-	/// After a sign out every board is fetched again for the next player.
+	/// After a sign out the level board is fetched again for the next player.
 	/// </summary>
 	public static void ResetLeaderboardFetches()
 	{
-		ResetDailyLeaderboardTimes();
-		wantMultiWinsTodayLeaderboards = true;
-		multiwinsTodayLeaderboardState = GetMultiWinsLeaderboardState.INIT;
-		wantMultiWinsAllTimeLeaderboards = true;
-		multiwinsAllTimeLeaderboardState = GetMultiWinsLeaderboardState.INIT;
 		wantLevelLeaderboards = false;
 		gotLevelLeaderboards = false;
 		lastLevelLeaderboard = LevelLeaderboard.MAX;

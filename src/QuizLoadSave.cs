@@ -224,10 +224,9 @@ public static class QuizLoadSave
 
 	public static void SaveAllAchievements()
 	{
-		foreach (string name in new string[] { "achivement_Coins_Earned", "achivement_Badges_Earned", "achivement_Hints_Used", "achivement_Level",
-			"achivement_Puzzles_Completed", "achivement_Daily_Puzzles_Completed", "achivement_Multiplayer_Levels", "achivement_Multiplayer_Wins" })
+		for (int i = 0; i < (int)QuizAchivements.achivementType.MAX; i++)
 		{
-			Save(name);
+			Save("achivement_" + (QuizAchivements.achivementType)i);
 		}
 	}
 
@@ -368,7 +367,7 @@ public static class QuizLoadSave
 
 	private static bool LoadTable(string key, System.Array table)
 	{
-		if (table == null || !PlayerPrefs.HasKey(key))
+		if (!PlayerPrefs.HasKey(key))
 		{
 			return false;
 		}

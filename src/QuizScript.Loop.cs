@@ -15,6 +15,8 @@ public partial class QuizScript : MonoBehaviour {
 			AwakeInit();
 			doneAwakeInit = true;
 			StartInit();
+			// The pulse scales of the news button and the chest boxes: nothing pulses them in this
+			// build, so they stay at full size.
 			newsButtonTimer = 1f;
 			newsButtonTimer2 = 1f;
 		}

@@ -80,7 +80,7 @@ public partial class QuizScript : MonoBehaviour {
 			string desc = GetText(challengeChoices[i].descId);
 			if (challengeChoices[i].type == ChallengeType.THEME_WINS)
 			{
-				desc += " " + QuizLanguage.localisedTextArray[(int)challengeChoices[i].category, (int)QuizLanguage.languageUsed] + ": " + GetThemeName(challengeChoices[i].category, (int)challengeChoices[i].theme);
+				desc += " " + GetCategoryName(challengeChoices[i].category) + ": " + GetThemeName(challengeChoices[i].category, (int)challengeChoices[i].theme);
 			}
 			DoPageLabel(0.5f, posY + 0.05f, i + 1, desc, drawUpdate);
 		}
@@ -95,7 +95,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		for (int i = 0; i < QuizLanguage.numCategories; i++)
 		{
-			string text = QuizLanguage.localisedTextArray[i, (int)QuizLanguage.languageUsed] + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + QuizScriptNetworking.NetworkingGetCurrentLevel((QuizData.Category)i);
+			string text = GetCategoryName((QuizData.Category)i) + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + QuizScriptNetworking.NetworkingGetCurrentLevel((QuizData.Category)i);
 			if (GetNewMultiLevelGained(i) > 0)
 			{
 				text += "  " + GetText(QuizLanguage.textId.TEXTID_NEWLEVEL);
@@ -138,26 +138,13 @@ public partial class QuizScript : MonoBehaviour {
 		}
 
 		QuizLanguage.textId[] difficulties = { QuizLanguage.textId.TEXTID_EASY, QuizLanguage.textId.TEXTID_MEDIUM, QuizLanguage.textId.TEXTID_HARD };
-		float buttonWidth = Screen.width * 0.3f;
-		float buttonHeight = Screen.height * 0.05f;
 		for (int i = 0; i < difficulties.Length; i++)
 		{
-			float posX = 0.18f + i * 0.32f;
 			if (drawUpdate)
 			{
-				GUI.color = colourLevel4;
-				if ((int)QuizScriptNetworking.GetMultiDifficultySelected() == i)
-				{
-					GUI.color = colourLevelHighlight;
-				}
-				DrawButtonScaleStyle(posX, 0.14f, buttonWidth, buttonHeight, 1, menuQuestionbar11Style);
-				GUI.color = colourNormal;
-				questionButtonInvisStyle.fontSize = fontSize4_smallest;
-				questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-				DrawButtonText(posX, 0.14f, buttonWidth, buttonHeight, 1, GetText(difficulties[i]));
-				ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
+				GUI.color = (int)QuizScriptNetworking.GetMultiDifficultySelected() == i ? colourLevelHighlight : colourLevel4;
 			}
-			else if (wantedQuizState == currentQuizState && ButtonPressed(posX, 0.14f, buttonWidth, buttonHeight))
+			if (DoPuzzleBar(0.18f + i * 0.32f, 0.14f, 0.3f, 0.05f, GetText(difficulties[i]), drawUpdate))
 			{
 				PlayDifficultyChangedSound();
 				QuizScriptNetworking.SetMultiDifficultySelected((QuizScriptNetworking.multiDifficulty)i);
@@ -191,7 +178,7 @@ public partial class QuizScript : MonoBehaviour {
 		QuizScriptNetworking.multiplayerState state = QuizScriptNetworking.GetCurrentMultiplayerState();
 
 		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_MATCHSETUPCAPS), NewQuizState.MULTIPLAY_THEME_SELECT, drawUpdate);
-		DoPageLabel(0.5f, 0.15f, 1, QuizLanguage.localisedTextArray[(int)currentCategory, (int)QuizLanguage.languageUsed] + ": " + GetThemeName(currentCategory, (int)currentTheme), drawUpdate);
+		DoPageLabel(0.5f, 0.15f, 1, GetCategoryName(currentCategory) + ": " + GetThemeName(currentCategory, (int)currentTheme), drawUpdate);
 
 		switch (state)
 		{
@@ -423,7 +410,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private void DoMultiplayRewardsPage(bool drawUpdate)
 	{
-		bool chestDone = rewardState == RewardState.REWARD_HAS_BEEN_GIVEN || rewardState == RewardState.REWARD_REMOVE_REWARDBOX || rewardState == RewardState.REWARD_REMOVE_REWARDBOX_FULLY;
+		bool chestDone = IsRewardChestOver();
 		// While the chest is up only the heading leaves the page; after it a tap anywhere does.
 		if (chestDone)
 		{
@@ -433,7 +420,7 @@ public partial class QuizScript : MonoBehaviour {
 		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_REWARDS), NewQuizState.MULTIPLAY_MATCH_SELECT, drawUpdate);
 
 		int level = QuizScriptNetworking.NetworkingGetCurrentLevel(currentCategory);
-		DoPageLabel(0.5f, 0.15f, 1, QuizLanguage.localisedTextArray[(int)currentCategory, (int)QuizLanguage.languageUsed] + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + level, drawUpdate);
+		DoPageLabel(0.5f, 0.15f, 1, GetCategoryName(currentCategory) + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + level, drawUpdate);
 		DoPageLabel(0.5f, 0.21f, 2, GetText(QuizLanguage.textId.TEXTID_POINTS) + " " + QuizScriptNetworking.NetworkingGetCurrentPoints(currentCategory) + " / " + QuizScriptNetworking.GetMultiRoundLimit(level, 0), drawUpdate);
 		if (playerHasMultiLevelled)
 		{

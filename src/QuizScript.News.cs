@@ -39,14 +39,14 @@ public partial class QuizScript : MonoBehaviour {
 			switch (lastAction)
 			{
 			case LastActionType.Complete_Theme:
-				// lastActionData is category * 20 + theme; theme names start at row 11.
-				desc = QuizLanguage.localisedTextArray[11 + lastActionData, (int)QuizLanguage.languageUsed];
+				// lastActionData is category * 20 + theme.
+				desc = GetText(QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + lastActionData);
 				break;
 			case LastActionType.Complete_DailyPuzzle:
-				desc = QuizLanguage.localisedTextArray[213 + lastActionData, (int)QuizLanguage.languageUsed];
+				desc = GetDailyPuzzleName(lastActionData);
 				break;
 			case LastActionType.Levelled_Up:
-				desc = QuizLanguage.localisedTextArray[734, (int)QuizLanguage.languageUsed] + " " + lastActionData;
+				desc = GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + lastActionData;
 				break;
 			}
 			AddNews(mainnewsarray, new NewsStruct(playerdata.name, timestamp, lastAction, lastActionData, lastActionType.PLAYER, desc, false, playerdata.badge, 0));

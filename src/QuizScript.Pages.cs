@@ -182,9 +182,19 @@ public partial class QuizScript : MonoBehaviour {
 		return QuizLanguage.localisedTextArray[(int)id, (int)QuizLanguage.languageUsed];
 	}
 
+	private static string GetCategoryName(QuizData.Category category)
+	{
+		return GetText(QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + (int)category);
+	}
+
 	private static string GetThemeName(QuizData.Category category, int theme)
 	{
-		return QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizLanguage.numTiers + theme, (int)QuizLanguage.languageUsed];
+		return GetText(QuizLanguage.textId.TEXTID_THEME_NAME_CAT1_TIER1 + (int)category * QuizLanguage.numTiers + theme);
+	}
+
+	private static string GetDailyPuzzleName(int dailypuzzle)
+	{
+		return GetText(QuizLanguage.textId.TEXTID_DAILY_PUZZLE_NAME_1 + dailypuzzle);
 	}
 
 	/// <summary>
@@ -246,11 +256,7 @@ public partial class QuizScript : MonoBehaviour {
 			// The choice is only asked for on the first boot; later boots go on by themselves.
 			if (!playerdata.authenticateInit)
 			{
-				DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_CONNECTONLINEFORTHEFOLLOWING), drawUpdate);
-				DoPageLabel(0.5f, 0.26f, 3, GetText(QuizLanguage.textId.TEXTID_DAILYREWARDS), drawUpdate);
-				DoPageLabel(0.5f, 0.32f, 3, GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEEVERYDAY), drawUpdate);
-				DoPageLabel(0.5f, 0.38f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERPLAY), drawUpdate);
-				DoSignInButtons(drawUpdate);
+				DoSignInChoice(QuizLanguage.textId.TEXTID_CONNECTONLINEFORTHEFOLLOWING, drawUpdate);
 			}
 			break;
 		case NewQuizState.CONNECT_GOOGLEPLAY:
@@ -277,17 +283,18 @@ public partial class QuizScript : MonoBehaviour {
 				break;
 			}
 			DrawHeadingAndBackButton(heading, NewQuizState.NONE, drawUpdate);
-			DoPageLabel(0.5f, 0.2f, 3, GetText(QuizLanguage.textId.TEXTID_SIGNUPLATERFOR), drawUpdate);
-			DoPageLabel(0.5f, 0.26f, 3, GetText(QuizLanguage.textId.TEXTID_DAILYREWARDS), drawUpdate);
-			DoPageLabel(0.5f, 0.32f, 3, GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEEVERYDAY), drawUpdate);
-			DoPageLabel(0.5f, 0.38f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERPLAY), drawUpdate);
-			DoSignInButtons(drawUpdate);
+			DoSignInChoice(QuizLanguage.textId.TEXTID_SIGNUPLATERFOR, drawUpdate);
 			break;
 		}
 	}
 
-	private void DoSignInButtons(bool drawUpdate)
+	// What signing in gives, and the choice between Play Games and playing as a guest.
+	private void DoSignInChoice(QuizLanguage.textId intro, bool drawUpdate)
 	{
+		DoPageLabel(0.5f, 0.2f, 3, GetText(intro), drawUpdate);
+		DoPageLabel(0.5f, 0.26f, 3, GetText(QuizLanguage.textId.TEXTID_DAILYREWARDS), drawUpdate);
+		DoPageLabel(0.5f, 0.32f, 3, GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEEVERYDAY), drawUpdate);
+		DoPageLabel(0.5f, 0.38f, 3, GetText(QuizLanguage.textId.TEXTID_MULTIPLAYERPLAY), drawUpdate);
 		if (DoPageButton(0.5f, 0.55f, 1, GetText(QuizLanguage.textId.TEXTID_CONNECTWITHGOOGLEPLAY), drawUpdate))
 		{
 			SetWantedQuizState(NewQuizState.CONNECT_GOOGLEPLAY);
@@ -413,24 +420,11 @@ public partial class QuizScript : MonoBehaviour {
 			doNewsMe = true;
 		}
 
-		float buttonWidth = Screen.width * 0.3f;
-		float buttonHeight = Screen.height * 0.07f;
 		string[] tabs = { GetText(QuizLanguage.textId.TEXTID_MYNEWSCAPS), GetText(QuizLanguage.textId.TEXTID_FRIENDSNEWS), GetText(QuizLanguage.textId.TEXTID_OTHERNEWS) };
 		for (int i = 0; i < tabs.Length; i++)
 		{
-			float posX = 0.18f + i * 0.32f;
-			if (drawUpdate)
+			if (DoPageButton(0.18f + i * 0.32f, 0.16f, Screen.width * 0.3f, Screen.height * 0.07f, fontSize4_smallest, 2, tabs[i], drawUpdate))
 			{
-				GUI.color = colourLevel4;
-				DrawButtonScaleStyle(posX, 0.16f, buttonWidth, buttonHeight, 2, menuQuestionbar11Style);
-				GUI.color = colourNormal;
-				questionButtonInvisStyle.fontSize = fontSize4_smallest;
-				DrawButtonText(posX, 0.16f, buttonWidth, buttonHeight, 2, tabs[i]);
-				ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
-			}
-			else if (wantedQuizState == currentQuizState && ButtonPressed(posX, 0.16f, buttonWidth, buttonHeight))
-			{
-				PlayMenuClickSound();
 				doNewsMe = i == 0;
 				doNewsFriend = i == 1;
 				doNewsSystem = i == 2;

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -63,7 +62,7 @@ public partial class QuizScript : MonoBehaviour {
 		DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_LEVELCAPS), NewQuizState.PROFILE_PAGE, drawUpdate);
 
 		DoPageLabel(0.5f, 0.2f, 1, GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + playerdata.level, drawUpdate);
-		DoPageLabel(0.5f, 0.26f, 2, "XP " + playerdata.XP + " / " + XP_PER_LEVEL * Math.Max(playerdata.level, 1), drawUpdate);
+		DoPageLabel(0.5f, 0.26f, 2, "XP " + playerdata.XP + " / " + GetLevelUpXp(), drawUpdate);
 	}
 
 	/// <summary>
@@ -76,7 +75,7 @@ public partial class QuizScript : MonoBehaviour {
 		for (int i = 0; i < (int)QuizData.Category.MAX; i++)
 		{
 			QuizData.Category category = (QuizData.Category)i;
-			string text = QuizLanguage.localisedTextArray[(int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + i, (int)QuizLanguage.languageUsed] + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + QuizScriptNetworking.NetworkingGetCurrentLevel(category);
+			string text = GetCategoryName(category) + "  " + GetText(QuizLanguage.textId.TEXTID_LEVEL) + " " + QuizScriptNetworking.NetworkingGetCurrentLevel(category);
 			if (DoPageButton(0.5f, 0.15f + i * 0.055f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, i + 1, text, drawUpdate))
 			{
 				GetMultiplayerLevelUpdate(i, 0f);
@@ -303,6 +302,6 @@ public partial class QuizScript : MonoBehaviour {
 
 	private static string GetTitleText(QuizData.Titles title)
 	{
-		return QuizLanguage.localisedTextArray[(int)QuizLanguage.TitleTextIds[(int)title], (int)QuizLanguage.languageUsed];
+		return GetText(QuizLanguage.TitleTextIds[(int)title]);
 	}
 }

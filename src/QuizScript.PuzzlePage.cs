@@ -1,5 +1,4 @@
 using UnityEngine;
-using Prime31;
 
 public partial class QuizScript : MonoBehaviour {
 
@@ -61,7 +60,7 @@ public partial class QuizScript : MonoBehaviour {
 	{
 		if (doingDailyPuzzles)
 		{
-			return QuizLanguage.localisedTextArray[213 + activeDailyPuzzle, (int)QuizLanguage.languageUsed];
+			return GetDailyPuzzleName(activeDailyPuzzle);
 		}
 		return GetThemeName(currentCategory, (int)currentTheme);
 	}
@@ -107,7 +106,8 @@ public partial class QuizScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A plain bar with its text; on the input pass, true when tapped while no page change runs.
+	/// A bar in the colour the caller set, with its text; on the input pass, true when tapped while
+	/// no page change runs. The caller plays the sound.
 	/// </summary>
 	private bool DoPuzzleBar(float posX, float posY, float widthScale, float heightScale, string text, bool drawUpdate)
 	{
@@ -115,12 +115,8 @@ public partial class QuizScript : MonoBehaviour {
 		float buttonHeight = Screen.height * heightScale;
 		if (drawUpdate)
 		{
-			GUI.Label(new Rect(Screen.width * posX - buttonWidth / 2f, Screen.height * posY - buttonHeight / 2f, buttonWidth, buttonHeight), string.Empty, menuQuestionbar11Style);
-			GUI.color = colourNormal;
-			questionButtonInvisStyle.fontSize = fontSize4_smallest;
-			questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect(Screen.width * posX - buttonWidth / 2f, Screen.height * posY - buttonHeight / 2f, buttonWidth, buttonHeight), text, questionButtonInvisStyle);
-			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
+			DrawButtonScale(posX, posY, buttonWidth, buttonHeight, 0);
+			DoPageLabel(posX, posY, buttonWidth, buttonHeight, 0, text, drawUpdate);
 			return false;
 		}
 		return wantedQuizState == currentQuizState && ButtonPressed(posX, posY, buttonWidth, buttonHeight);
@@ -418,6 +414,11 @@ public partial class QuizScript : MonoBehaviour {
 		PlayFireworkSound();
 	}
 
+	private static bool IsRewardChestOver()
+	{
+		return rewardState == RewardState.REWARD_HAS_BEEN_GIVEN || rewardState == RewardState.REWARD_REMOVE_REWARDBOX || rewardState == RewardState.REWARD_REMOVE_REWARDBOX_FULLY;
+	}
+
 	private void DoPuzzleFinishPage(bool drawUpdate, NewQuizState backState)
 	{
 		if (drawUpdate)
@@ -461,7 +462,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				DoNormalRewardChest(Screen.height * 0.09f, drawUpdate, 2f, false);
 			}
-			bool chestOver = rewardState == RewardState.REWARD_HAS_BEEN_GIVEN || rewardState == RewardState.REWARD_REMOVE_REWARDBOX || rewardState == RewardState.REWARD_REMOVE_REWARDBOX_FULLY;
+			bool chestOver = IsRewardChestOver();
 			if (chestOver && !isRewardSequenceOver)
 			{
 				SetVoteRewardSequence(true);

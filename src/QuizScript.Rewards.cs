@@ -9,15 +9,20 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private const int XP_PER_LEVEL = 100;
 
+	private static int GetLevelUpXp()
+	{
+		return XP_PER_LEVEL * Math.Max(playerdata.level, 1);
+	}
+
 	public static void GiveXpReward(float amount)
 	{
 		xpGivenOut = amount;
 		playerdata.XP += (int)amount;
 
 		int levelsGained = 0;
-		while (playerdata.XP >= XP_PER_LEVEL * Math.Max(playerdata.level, 1))
+		while (playerdata.XP >= GetLevelUpXp())
 		{
-			playerdata.XP -= XP_PER_LEVEL * Math.Max(playerdata.level, 1);
+			playerdata.XP -= GetLevelUpXp();
 			playerdata.level++;
 			playerdata.newsLevelsGained++;
 			levelsGained++;

@@ -10,7 +10,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		for (int i = 0; i < (int)QuizData.Category.MAX; i++)
 		{
-			string name = GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + i));
+			string name = GetCategoryName((QuizData.Category)i);
 			if (DoPageButton(0.5f, 0.165f + i * 0.08f, Screen.width * 0.8f, Screen.height * 0.065f, fontSize4_smallest, i + 1, name, drawUpdate))
 			{
 				doingDailyPuzzles = false;
@@ -27,7 +27,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private void DoThemeSelectPage(bool drawUpdate)
 	{
-		DrawHeadingAndBackButton(GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_CATEGORY_NAME_1 + (int)currentCategory)), NewQuizState.PLAY_CATEGORY_SELECT, drawUpdate);
+		DrawHeadingAndBackButton(GetCategoryName(currentCategory), NewQuizState.PLAY_CATEGORY_SELECT, drawUpdate);
 
 		int themePages = ((int)QuizData.Theme.MAX + 9) / 10;
 		for (int i = 0; i < 10; i++)
@@ -38,11 +38,7 @@ public partial class QuizScript : MonoBehaviour {
 				break;
 			}
 			float posY = 0.16f + i * 0.075f;
-			if (drawUpdate)
-			{
-				GUI.DrawTexture(new Rect(Screen.width * 0.05f + offsetsPosX[i + 1], Screen.height * (posY - 0.03f), Screen.height * 0.06f, Screen.height * 0.06f), GetThemePic(currentCategory, (QuizData.Theme)theme));
-				DoPageLabel(0.9f, posY, i + 1, CalculateThemeCompletePercent(theme) + "%", drawUpdate);
-			}
+			DoPageLabel(0.9f, posY, i + 1, CalculateThemeCompletePercent(theme) + "%", drawUpdate);
 			if (DoPageButton(0.5f, posY, Screen.width * 0.6f, Screen.height * 0.06f, fontSize4_smallest, i + 1, GetThemeName(currentCategory, theme), drawUpdate))
 			{
 				currentTheme = (QuizData.Theme)theme;
@@ -89,10 +85,21 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			float posY = 0.2f + i * 0.18f;
 			bool open = IsNormalPuzzleOpen(i);
+			if (DoPageButton(0.5f, posY, Screen.width * 0.9f, Screen.height * 0.14f, fontSize4_smallest, i + 1, string.Empty, drawUpdate))
+			{
+				if (open)
+				{
+					doingDailyPuzzles = false;
+					SetupAndStartPuzzle(i);
+				}
+				else
+				{
+					wantToUnlockPuzzle = i;
+					wantToUnlockStage = WantToUnlockState.MAIN;
+				}
+			}
 			if (drawUpdate)
 			{
-				GUI.color = colourLevel4;
-				DrawButtonScale(0.5f, posY, Screen.width * 0.9f, Screen.height * 0.14f, i + 1);
 				DoPuzzleButtonText(i + 1);
 				string state = GetText(QuizLanguage.textId.TEXTID_PLAYEXC);
 				if (QuizData.PuzzleCompleted[(int)QuizLanguage.languageUsed][(int)currentCategory][(int)currentTheme][i])
@@ -105,20 +112,6 @@ public partial class QuizScript : MonoBehaviour {
 				}
 				DoPageLabel(0.6f, posY - 0.03f, i + 1, state, drawUpdate);
 				DoPageLabel(0.6f, posY + 0.03f, i + 1, CalculatePuzzleCompletePercent(i) + "%", drawUpdate);
-			}
-			else if (wantedQuizState == currentQuizState && ButtonPressed(0.5f, posY, Screen.width * 0.9f, Screen.height * 0.14f))
-			{
-				PlayMenuClickSound();
-				if (open)
-				{
-					doingDailyPuzzles = false;
-					SetupAndStartPuzzle(i);
-				}
-				else
-				{
-					wantToUnlockPuzzle = i;
-					wantToUnlockStage = WantToUnlockState.MAIN;
-				}
 			}
 		}
 	}
@@ -247,7 +240,7 @@ public partial class QuizScript : MonoBehaviour {
 			int dailypuzzle = currentWeek * 7 + day;
 			bool future = currentWeek == maxWeek && dailypuzzle > todaysDailyPuzzle;
 			float posY = 0.17f + day * 0.1f;
-			string name = GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_DAILY_PUZZLE_NAME_1 + dailypuzzle));
+			string name = GetDailyPuzzleName(dailypuzzle);
 			bool completed = QuizData.DailyPuzzleCompleted[(int)QuizLanguage.languageUsed, dailypuzzle];
 			string state;
 			if (future)
@@ -310,7 +303,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private void DoUnlockDailyPuzzlePage(bool drawUpdate)
 	{
-		string name = GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_DAILY_PUZZLE_NAME_1 + activeDailyPuzzle));
+		string name = GetDailyPuzzleName(activeDailyPuzzle);
 
 		switch (currentQuizState)
 		{
@@ -371,7 +364,7 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private void DoDailyPuzzleHighscorePage(bool drawUpdate)
 	{
-		DrawHeadingAndBackButton(GetText((QuizLanguage.textId)((int)QuizLanguage.textId.TEXTID_DAILY_PUZZLE_NAME_1 + activeDailyPuzzle)), NewQuizState.PLAY_DAILY_PUZZLE_SELECT, drawUpdate);
+		DrawHeadingAndBackButton(GetDailyPuzzleName(activeDailyPuzzle), NewQuizState.PLAY_DAILY_PUZZLE_SELECT, drawUpdate);
 
 		int slot = QuizLeaderboards.GetDailyPuzzleSlot(activeDailyPuzzle);
 		DoPageLabel(0.5f, 0.16f, 1, GetText(QuizLanguage.textId.TEXTID_MYTIME) + " " + dailyTimerTime[slot].ToString("0.00"), drawUpdate);

@@ -20,14 +20,14 @@ public partial class QuizScript : MonoBehaviour {
 		initiateCaptureTimer = 0.0f;
 		twitterWaitTimer = 0.0f;
 
+		string links = " " + ThisGamesHashtagRelease + " iPhone " + ViralAddress_Finishpuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishpuzzle_Link_TwitterAndroid;
 		if (doingDailyPuzzles)
 		{
-			twitterTextString = "I just completed " + QuizLanguage.localisedTextArray[213 + activeDailyPuzzle, (int)QuizLanguage.languageUsed] + " " + DailyPuzzleTwitterHashtag[activeDailyPuzzle] + " " + ThisGamesHashtagRelease + " iPhone " + ViralAddress_Finishpuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishpuzzle_Link_TwitterAndroid;
+			twitterTextString = "I just completed " + GetPuzzleHeading() + " " + DailyPuzzleTwitterHashtag[activeDailyPuzzle] + links;
 		}
 		else
 		{
-			int baseTextId = 11 + (int)currentCategory * 20 + (int)currentTheme;
-			twitterTextString = "I'm an expert on " + QuizLanguage.localisedTextArray[baseTextId, (int)QuizLanguage.languageUsed] + " - are you? " + ThisGamesHashtagRelease + " iPhone " + ViralAddress_Finishpuzzle_Link_TwitteriOS + " Android " + ViralAddress_Finishpuzzle_Link_TwitterAndroid;
+			twitterTextString = "I'm an expert on " + GetPuzzleHeading() + " - are you?" + links;
 		}
 		QuizTwitter.SetTwitterTextItems(twitterTextString, string.Empty);
 	}

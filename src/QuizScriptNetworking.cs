@@ -171,7 +171,6 @@ public static class QuizScriptNetworking
 			{
 				currentState = multiplayerState.MATCHMAKING_TIMEOUT;
 			}
-			roomConnected = false;
 		}
 
 		if (currentState == multiplayerState.PLAYING)
@@ -236,7 +235,6 @@ public static class QuizScriptNetworking
 	public static void SetMultiplayerToInitialState()
 	{
 		GPGMultiplayer.leaveRoom();
-		roomConnected = false;
 		currentState = multiplayerState.INIT;
 	}
 

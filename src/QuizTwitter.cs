@@ -14,12 +14,11 @@ public class QuizTwitter : MonoBehaviour
 	public static bool wantCaptureScreenShot;
 
 	private static string twitterText = string.Empty;
-	private static string twitterLink = string.Empty;
 
+	// Every caller passes an empty link.
 	public static void SetTwitterTextItems(string text, string link)
 	{
 		twitterText = text;
-		twitterLink = link;
 	}
 
 	/// <summary>
@@ -30,12 +29,7 @@ public class QuizTwitter : MonoBehaviour
 	{
 		wantCaptureScreenShot = true;
 		QuizScript.Instance.StartCoroutine(QuizScript.Instance.saveScreenshotToSDCard(path => {
-			string status = twitterText;
-			if (twitterLink != string.Empty)
-			{
-				status += " " + twitterLink;
-			}
-			TwitterCombo.postStatusUpdate(status, path);
+			TwitterCombo.postStatusUpdate(twitterText, path);
 			wantCaptureScreenShot = false;
 			QuizScript.PostedTwitterImage = true;
 		}));

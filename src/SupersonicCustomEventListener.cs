@@ -74,10 +74,6 @@ public class SupersonicCustomEventListener : MonoBehaviour
 	}
 	
 	
-	/// <summary>
-	/// Asks AdsUpdate for a credits check; resetting its timer alone would not, once the first
-	/// check has run.
-	/// </summary>
 	void onOfferwallAdCreditedEvent( int credits, int totalCredits )
 	{
 		QuizAds.CheckForSupersonicPoints();

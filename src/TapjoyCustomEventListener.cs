@@ -78,10 +78,6 @@ public class TapjoyCustomEventListener : MonoBehaviour
 	}
 	
 	
-	/// <summary>
-	/// Asks AdsUpdate for a balance check; resetting its timer alone would not, once the first
-	/// check has run.
-	/// </summary>
 	void OnEarnedCurrency( string currencyName, int amount )
 	{
 		QuizAds.CheckForTapJoyPoints();

@@ -29,7 +29,6 @@ public class TwitterCustomEventListener : MonoBehaviour
 	void loginSucceededEvent( string username )
 	{
 		QuizTwitter.twitterLoggedIn = true;
-		QuizTwitter.twitterFailedLoggedIn = false;
 		QuizScript.TwitterLoggedin();
 	}
 	

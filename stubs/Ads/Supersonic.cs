@@ -1,6 +1,6 @@
 // Stands in for the Supersonic SDK's agent: after init a rewarded video is always available and plays
-// to its end, paying its placement's reward; the offerwall's credits start at 0 and each credits
-// check reports what came in since the last one and the running total.
+// to its end, paying its placement's reward. No offer can be completed on this machine, so the
+// offerwall's credits stay at 0.
 using UnityEngine;
 
 public class Supersonic
@@ -17,8 +17,6 @@ public class Supersonic
 
 	private bool rewardedVideoReady = false;
 	private bool offerwallReady = false;
-	private int totalCredits = 0;
-	private int creditsSinceLastCheck = 0;
 
 	public void start()
 	{
@@ -55,7 +53,8 @@ public class Supersonic
 	}
 
 	/// <summary>
-	/// The answer comes on a later frame; the game clears its result flags after this call.
+	/// The answer (credits since the last check, running total) comes on a later frame; the game
+	/// clears its result flags after this call.
 	/// </summary>
 	public void getOfferwallCredits()
 	{
@@ -64,19 +63,6 @@ public class Supersonic
 			NativeCallbacks.Later(() => SupersonicEvents.RaiseGetOfferwallCreditsFailed("offerwall not initialised"));
 			return;
 		}
-		int credits = creditsSinceLastCheck;
-		creditsSinceLastCheck = 0;
-		int total = totalCredits;
-		NativeCallbacks.Later(() => SupersonicEvents.RaiseGetOfferwallCredits(credits, total));
-	}
-
-	/// <summary>
-	/// Test hook, called only by tests: the player finished an offer worth this many credits.
-	/// </summary>
-	public void earnOfferwallCreditsForTest(int credits)
-	{
-		totalCredits += credits;
-		creditsSinceLastCheck += credits;
-		SupersonicEvents.RaiseOfferwallAdCredited(credits, totalCredits);
+		NativeCallbacks.Later(() => SupersonicEvents.RaiseGetOfferwallCredits(0, 0));
 	}
 }

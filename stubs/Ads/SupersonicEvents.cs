@@ -13,7 +13,7 @@ public class SupersonicEvents : MonoBehaviour
 	// Carries the credits since the last check and the running total.
 	public static event Action<int, int> onGetOfferwallCreditsEvent;
 	public static event Action<string> onGetOfferwallCreditsFailedEvent;
-	// Carries the credits just earned and the running total.
+	// Carries the credits just earned and the running total (never raised: no offer is completed here).
 	public static event Action<int, int> onOfferwallAdCreditedEvent;
 
 	internal static void RaiseRewardedVideoAdRewarded(int amount)
@@ -44,10 +44,5 @@ public class SupersonicEvents : MonoBehaviour
 	internal static void RaiseGetOfferwallCreditsFailed(string error)
 	{
 		if (onGetOfferwallCreditsFailedEvent != null) { onGetOfferwallCreditsFailedEvent(error); }
-	}
-
-	internal static void RaiseOfferwallAdCredited(int credits, int totalCredits)
-	{
-		if (onOfferwallAdCreditedEvent != null) { onOfferwallAdCreditedEvent(credits, totalCredits); }
 	}
 }

@@ -8,7 +8,7 @@ namespace TapjoyUnity
 {
 	public static class Tapjoy
 	{
-		public const string CURRENCY_NAME = "Points";
+		private const string CURRENCY_NAME = "Points";
 
 		public static event Action OnConnectSuccess;
 		// Carry the currency name and the balance.

@@ -1,14 +1,11 @@
 // Stands in for the Unity Ads SDK: a video is always ready and plays to its end, and the result
 // callback hears Finished.
 using System;
-using UnityEngine;
 
 namespace UnityEngine.Advertisements
 {
 	public enum ShowResult
 	{
-		Failed,
-		Skipped,
 		Finished
 	}
 
@@ -21,11 +18,10 @@ namespace UnityEngine.Advertisements
 	{
 		public enum DebugLevel
 		{
-			NONE,
 			DEBUG
 		}
 
-		public static DebugLevel debugLevel = DebugLevel.NONE;
+		public static DebugLevel debugLevel;
 
 		public static bool isSupported
 		{
@@ -40,10 +36,7 @@ namespace UnityEngine.Advertisements
 		public static void Show(string placementId, ShowOptions options)
 		{
 			Debug.Log("Advertisement: video shown to its end");
-			if (options != null && options.resultCallback != null)
-			{
-				options.resultCallback(ShowResult.Finished);
-			}
+			options.resultCallback(ShowResult.Finished);
 		}
 	}
 }

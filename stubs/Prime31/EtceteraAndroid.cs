@@ -1,15 +1,11 @@
 // Stands in for the Prime31 Etcetera plug-in on Android: the share sheet, the store's review page and
-// the mail composer. What would be shared or opened is recorded in a list; a share reports success.
-using System.Collections.Generic;
+// the mail composer. What would be shared or opened is written to the log; a share reports success.
 using UnityEngine;
 
 namespace Prime31
 {
 	public static class EtceteraAndroid
 	{
-		// One line per share, review page or mail, in the order they were asked for.
-		public static readonly List<string> shared = new List<string>();
-
 		public static void shareWithNativeShareIntent(string text, string subject, string chooserTitle, string pathToImage)
 		{
 			Record("share: " + subject + " | " + text + " | image " + pathToImage);
@@ -28,7 +24,6 @@ namespace Prime31
 
 		private static void Record(string line)
 		{
-			shared.Add(line);
 			Debug.Log("EtceteraAndroid: " + line);
 		}
 	}

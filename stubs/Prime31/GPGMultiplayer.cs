@@ -4,6 +4,7 @@
 // later frame, as the service's do.
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Prime31
 {
@@ -17,9 +18,6 @@ namespace Prime31
 		// Carries the sender's participant id and the message.
 		public static event Action<string, byte[]> messageReceivedEvent;
 
-		// Every message this device sent to the room, in order.
-		public static readonly List<byte[]> sentMessages = new List<byte[]>();
-
 		private static bool inRoom;
 		private static readonly List<string> peers = new List<string>();
 
@@ -31,7 +29,7 @@ namespace Prime31
 			leaveRoom();
 			NativeCallbacks.Later(() =>
 			{
-				inRoom = PlayGameServices.isSignedIn();
+				inRoom = PlayGameServices.signedIn;
 				if (roomConnectedEvent != null) { roomConnectedEvent(inRoom); }
 			});
 		}
@@ -48,7 +46,7 @@ namespace Prime31
 		{
 			if (inRoom && peers.Count > 0)
 			{
-				sentMessages.Add(message);
+				Debug.Log("GPGMultiplayer: sent " + message.Length + " bytes to the room");
 			}
 		}
 
@@ -58,7 +56,7 @@ namespace Prime31
 			peers.Clear();
 		}
 
-		// What another device does in this room.
+		// Test hooks: what another device does in this room.
 		public static void peerJoins(string participantId)
 		{
 			NativeCallbacks.Later(() =>

@@ -1,15 +1,8 @@
-// Stands in for the Prime31 Play Games plug-in's description of a player.
+// Stands in for the Prime31 Play Games plug-in's description of a player (the game only keeps the
+// one it is given).
 namespace Prime31
 {
 	public class GPGPlayerInfo
 	{
-		public string playerId;
-		public string name;
-
-		public GPGPlayerInfo(string playerId, string name)
-		{
-			this.playerId = playerId;
-			this.name = name;
-		}
 	}
 }

@@ -5,7 +5,7 @@ namespace Prime31
 	{
 		public string productId;
 
-		public GooglePurchase(string productId)
+		internal GooglePurchase(string productId)
 		{
 			this.productId = productId;
 		}

@@ -6,7 +6,7 @@ namespace Prime31
 		public string productId;
 		public string price;
 
-		public GoogleSkuInfo(string productId, string price)
+		internal GoogleSkuInfo(string productId, string price)
 		{
 			this.productId = productId;
 			this.price = price;

@@ -13,7 +13,7 @@ internal class NativeCallbacks : MonoBehaviour
 	/// <summary>
 	/// Queues an answer; the manager object runs it on its next Update.
 	/// </summary>
-	public static void Later(Action answer)
+	internal static void Later(Action answer)
 	{
 		if (GameObject.Find(OBJECT_NAME) == null)
 		{

@@ -1,20 +1,28 @@
-// Stands in for the Prime31 Play Games plug-in: one local player signs in when asked, and the scores
-// and achievements submitted while signed in are kept in memory, where they can be read back.
+// Stands in for the Prime31 Play Games plug-in: one local player signs in when asked, and the best
+// score submitted to each leaderboard while signed in is kept in memory and read back by getScores.
+// Only the local player plays on this machine, so a table holds that player's row once a score was
+// submitted.
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace Prime31
 {
-	public static partial class PlayGameServices
+	public class GPGScore
 	{
-		public const string LOCAL_PLAYER_ID = "local_player";
-		public const string LOCAL_PLAYER_NAME = "Local Player";
+		public string displayName;
+		public long value;
+		public int rank;
+	}
+
+	public static class PlayGameServices
+	{
+		internal const string LOCAL_PLAYER_ID = "local_player";
+		private const string LOCAL_PLAYER_NAME = "Local Player";
+
+		internal static bool signedIn = false;
 
 		// Best score per leaderboard id.
-		public static readonly Dictionary<string, long> submittedScores = new Dictionary<string, long>();
-		public static readonly HashSet<string> unlockedAchievements = new HashSet<string>();
-
-		private static bool signedIn = false;
+		private static readonly Dictionary<string, long> submittedScores = new Dictionary<string, long>();
 
 		public static void enableDebugLog(bool shouldEnable)
 		{
@@ -48,18 +56,9 @@ namespace Prime31
 			});
 		}
 
-		public static bool isSignedIn()
-		{
-			return signedIn;
-		}
-
 		public static GPGPlayerInfo getLocalPlayerInfo()
 		{
-			if (!signedIn)
-			{
-				return null;
-			}
-			return new GPGPlayerInfo(LOCAL_PLAYER_ID, LOCAL_PLAYER_NAME);
+			return signedIn ? new GPGPlayerInfo() : null;
 		}
 
 		public static void signOut()
@@ -81,6 +80,24 @@ namespace Prime31
 			}
 		}
 
+		/// <summary>
+		/// The table of a leaderboard, best first, ranks from 1.
+		/// </summary>
+		public static List<GPGScore> getScores(string leaderboardId)
+		{
+			List<GPGScore> scores = new List<GPGScore>();
+			long kept;
+			if (signedIn && submittedScores.TryGetValue(leaderboardId, out kept))
+			{
+				GPGScore score = new GPGScore();
+				score.displayName = LOCAL_PLAYER_NAME;
+				score.value = kept;
+				score.rank = 1;
+				scores.Add(score);
+			}
+			return scores;
+		}
+
 		public static void unlockAchievement(string achievementId, bool showsCompletionNotification)
 		{
 			if (!signedIn)
@@ -88,7 +105,7 @@ namespace Prime31
 				Debug.Log("PlayGameServices: not signed in, achievement " + achievementId + " dropped");
 				return;
 			}
-			unlockedAchievements.Add(achievementId);
+			Debug.Log("PlayGameServices: achievement " + achievementId + " unlocked");
 		}
 	}
 }

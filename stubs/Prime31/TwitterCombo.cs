@@ -7,7 +7,7 @@ namespace Prime31
 {
 	public static class TwitterCombo
 	{
-		public const string LOCAL_ACCOUNT = "local_account";
+		private const string LOCAL_ACCOUNT = "local_account";
 
 		// One line per post: its text, then the image path if there is one.
 		public static readonly List<string> posts = new List<string>();

@@ -1,8 +1,6 @@
 // Stands in for the Unity engine's immediate-mode GUI: GUI (Label, Button, DrawTexture, color),
 // GUIStyle, GUIStyleState, GUIContent, TextAnchor and FontStyle. Nothing is painted: each call
 // records what it would draw in EngineHost.drawn, and GUI.Button answers the host's pending tap.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
 	public enum TextAnchor
@@ -21,20 +19,17 @@ namespace UnityEngine
 	public enum FontStyle
 	{
 		Normal,
-		Bold,
-		Italic,
-		BoldAndItalic
+		Bold
 	}
 
 	public class GUIStyleState
 	{
 		public Texture2D background;
-		public Color textColor = new Color(0f, 0f, 0f, 1f);
 	}
 
 	public class GUIContent
 	{
-		public string text;
+		internal string text;
 
 		public GUIContent(string text)
 		{
@@ -46,8 +41,8 @@ namespace UnityEngine
 	{
 		public GUIStyleState normal = new GUIStyleState();
 		public GUIStyleState hover = new GUIStyleState();
-		public RectOffset padding = new RectOffset(0, 0, 0, 0);
-		public RectOffset border = new RectOffset(0, 0, 0, 0);
+		public RectOffset padding = new RectOffset();
+		public RectOffset border = new RectOffset();
 		public Font font;
 		public int fontSize;
 		public FontStyle fontStyle;
@@ -60,53 +55,39 @@ namespace UnityEngine
 		// A copy owns its states and offsets, so changing the copy leaves the original alone.
 		public GUIStyle(GUIStyle other)
 		{
-			normal = CopyState(other.normal);
-			hover = CopyState(other.hover);
-			padding = new RectOffset(other.padding.left, other.padding.right, other.padding.top, other.padding.bottom);
-			border = new RectOffset(other.border.left, other.border.right, other.border.top, other.border.bottom);
+			normal.background = other.normal.background;
+			hover.background = other.hover.background;
+			padding.left = other.padding.left;
+			padding.right = other.padding.right;
+			padding.top = other.padding.top;
+			padding.bottom = other.padding.bottom;
+			border.left = other.border.left;
+			border.right = other.border.right;
+			border.top = other.border.top;
+			border.bottom = other.border.bottom;
 			font = other.font;
 			fontSize = other.fontSize;
 			fontStyle = other.fontStyle;
 			alignment = other.alignment;
 		}
 
-		private static GUIStyleState CopyState(GUIStyleState state)
-		{
-			GUIStyleState copy = new GUIStyleState();
-			copy.background = state.background;
-			copy.textColor = state.textColor;
-			return copy;
-		}
-
-		// No font files: a character is taken as 0.55 of the font size wide, a line as 1.2 high.
-		// Size 0 means the default size.
+		// No font files: a character is taken as 0.55 of the font size wide (size 0 means 13), and
+		// the widest line gives the width.
 		public Vector2 CalcSize(GUIContent content)
 		{
-			int size = fontSize > 0 ? fontSize : DefaultFontSize;
-			string text = content.text ?? string.Empty;
-			int lines = 1;
+			int size = fontSize > 0 ? fontSize : 13;
 			int longest = 0;
-			int current = 0;
-			foreach (char c in text)
+			foreach (string line in (content.text ?? string.Empty).Split('\n'))
 			{
-				if (c == '\n')
+				if (line.Length > longest)
 				{
-					lines++;
-					current = 0;
-					continue;
-				}
-				current++;
-				if (current > longest)
-				{
-					longest = current;
+					longest = line.Length;
 				}
 			}
-			float width = longest * size * 0.55f + padding.left + padding.right;
-			float height = lines * size * 1.2f + padding.top + padding.bottom;
-			return new Vector2(width, height);
+			Vector2 result = new Vector2();
+			result.x = longest * size * 0.55f + padding.left + padding.right;
+			return result;
 		}
-
-		internal const int DefaultFontSize = 13;
 	}
 
 	// One thing an OnGUI pass drew: kind is "label", "button" or "texture"; a texture's text is
@@ -117,7 +98,7 @@ namespace UnityEngine
 		public string text;
 		public Rect rect;
 
-		public DrawnItem(string kind, string text, Rect rect)
+		internal DrawnItem(string kind, string text, Rect rect)
 		{
 			this.kind = kind;
 			this.text = text;
@@ -134,25 +115,20 @@ namespace UnityEngine
 			Draw("label", text, position);
 		}
 
-		public static void Label(Rect position, Texture image)
+		public static void Label(Rect position, Texture2D image)
 		{
-			Draw("texture", TextureName(image), position);
+			DrawTexture(position, image);
 		}
 
-		public static void DrawTexture(Rect position, Texture image)
+		public static void DrawTexture(Rect position, Texture2D image)
 		{
-			Draw("texture", TextureName(image), position);
+			Draw("texture", image != null ? image.name : string.Empty, position);
 		}
 
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			Draw("button", text, position);
 			return EngineHost.TakeTap(position);
-		}
-
-		private static string TextureName(Texture image)
-		{
-			return image != null ? image.name : string.Empty;
 		}
 
 		private static void Draw(string kind, string text, Rect position)

@@ -19,59 +19,51 @@ namespace UnityEngine
 		// What the last OnGUI pass drew, in order.
 		public static List<DrawnItem> drawn = new List<DrawnItem>();
 
-		// Every exception the game threw inside a message or coroutine, in order.
-		public static readonly List<Exception> errors = new List<Exception>();
-
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static List<DrawnItem> drawing = new List<DrawnItem>();
 
 		private static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 		private static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
-		private static readonly List<KeyValuePair<Object, float>> toDestroy = new List<KeyValuePair<Object, float>>();
+		private static readonly List<KeyValuePair<GameObject, float>> toDestroy = new List<KeyValuePair<GameObject, float>>();
 		private static readonly Dictionary<Type, Dictionary<string, MethodInfo>> messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
 		private static bool tapPending;
-		private static Vector2 tapPoint;
+		private static float tapX;
+		private static float tapY;
 
 		// A touch at screen pixel x, y (origin top left), seen by the next OnGUI pass.
 		public static void Tap(float x, float y)
 		{
 			tapPending = true;
-			tapPoint = new Vector2(x, y);
+			tapX = x;
+			tapY = y;
 		}
 
-		// One frame of dt seconds: Start for new scripts, Update, coroutines, the OnGUI pass,
-		// coroutines waiting for the frame's end, then the objects whose Destroy time has come.
+		// One frame of dt seconds: Start for new scripts, Update, coroutines, the OnGUI pass, then
+		// the objects whose Destroy time has come.
 		public static void RunFrame(float dt)
 		{
 			Time.deltaTime = dt;
-			Time.time += dt;
+			Time.realtimeSinceStartup += dt;
 
+			// Coroutines started during Start or Update have run to their first yield already.
 			List<Coroutine> routines = new List<Coroutine>(coroutines);
 			List<MonoBehaviour> live = new List<MonoBehaviour>(scripts);
 			foreach (MonoBehaviour script in live)
 			{
-				if (script.enabled && scripts.Contains(script) && !started.Contains(script))
+				if (started.Add(script))
 				{
-					started.Add(script);
 					Send(script, "Start");
 				}
 			}
 			foreach (MonoBehaviour script in live)
 			{
-				if (script.enabled && scripts.Contains(script) && started.Contains(script))
-				{
-					Send(script, "Update");
-				}
+				Send(script, "Update");
 			}
 
 			foreach (Coroutine routine in routines)
 			{
-				if (routine.owner.gameObject.destroyed)
-				{
-					routine.done = true;
-				}
 				routine.Step();
 			}
 			coroutines.RemoveAll(routine => routine.done);
@@ -79,28 +71,15 @@ namespace UnityEngine
 			drawing = new List<DrawnItem>();
 			foreach (MonoBehaviour script in new List<MonoBehaviour>(scripts))
 			{
-				if (script.enabled && scripts.Contains(script))
-				{
-					GUI.color = new Color(1f, 1f, 1f, 1f);
-					Send(script, "OnGUI");
-				}
+				GUI.color = new Color(1f, 1f, 1f, 1f);
+				Send(script, "OnGUI");
 			}
 			drawn = drawing;
 			tapPending = false;
 
-			foreach (Coroutine routine in new List<Coroutine>(coroutines))
+			foreach (KeyValuePair<GameObject, float> entry in new List<KeyValuePair<GameObject, float>>(toDestroy))
 			{
-				if (routine.endOfFrame)
-				{
-					routine.endOfFrame = false;
-					routine.Step();
-				}
-			}
-			coroutines.RemoveAll(routine => routine.done);
-
-			foreach (KeyValuePair<Object, float> entry in new List<KeyValuePair<Object, float>>(toDestroy))
-			{
-				if (entry.Value <= Time.time)
+				if (entry.Value <= Time.realtimeSinceStartup)
 				{
 					toDestroy.Remove(entry);
 					DestroyNow(entry.Key);
@@ -129,21 +108,20 @@ namespace UnityEngine
 		}
 
 		// The engine's log (print, Debug.Log, the audio stand-in): one line each on standard output.
-		public static void Log(string message)
+		internal static void Log(string message)
 		{
 			Console.Out.WriteLine("log " + message);
 		}
 
 		internal static void Error(string where, Exception e)
 		{
-			errors.Add(e);
 			Console.Error.WriteLine("exception in " + where + ": " + e);
 		}
 
 		// The first button drawn under the touch takes it, as the engine's event handling does.
 		internal static bool TakeTap(Rect rect)
 		{
-			if (tapPending && rect.Contains(tapPoint))
+			if (tapPending && tapX >= rect.x && tapX < rect.x + rect.width && tapY >= rect.y && tapY < rect.y + rect.height)
 			{
 				tapPending = false;
 				return true;
@@ -162,15 +140,12 @@ namespace UnityEngine
 			Deserialise(script);
 			scripts.Add(script);
 			Send(script, "Awake");
-			if (script.enabled && scripts.Contains(script))
-			{
-				Send(script, "OnEnable");
-			}
+			Send(script, "OnEnable");
 		}
 
-		internal static void ScheduleDestroy(Object obj, float delay)
+		internal static void ScheduleDestroy(GameObject obj, float delay)
 		{
-			toDestroy.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+			toDestroy.Add(new KeyValuePair<GameObject, float>(obj, Time.realtimeSinceStartup + delay));
 		}
 
 		// Public GUIStyle fields get a fresh style and public AudioClip fields a placeholder clip
@@ -196,56 +171,12 @@ namespace UnityEngine
 			}
 		}
 
-		private static void DestroyNow(Object obj)
+		// The object leaves the scene; its scripts and their coroutines stop.
+		private static void DestroyNow(GameObject obj)
 		{
-			GameObject gameObject = obj as GameObject;
-			if (gameObject != null)
-			{
-				if (gameObject.destroyed)
-				{
-					return;
-				}
-				gameObject.destroyed = true;
-				objects.Remove(gameObject);
-				foreach (Component component in gameObject.components)
-				{
-					RemoveScript(component as MonoBehaviour);
-				}
-				foreach (GameObject child in new List<GameObject>(objects))
-				{
-					if (child.transform.parent == gameObject.transform)
-					{
-						DestroyNow(child);
-					}
-				}
-				return;
-			}
-			Component part = obj as Component;
-			if (part != null)
-			{
-				part.gameObject.components.Remove(part);
-				RemoveScript(part as MonoBehaviour);
-			}
-		}
-
-		private static void RemoveScript(MonoBehaviour script)
-		{
-			if (script == null || !scripts.Contains(script))
-			{
-				return;
-			}
-			if (script.enabled)
-			{
-				Send(script, "OnDisable");
-			}
-			scripts.Remove(script);
-			coroutines.ForEach(routine =>
-			{
-				if (routine.owner == script)
-				{
-					routine.done = true;
-				}
-			});
+			objects.Remove(obj);
+			scripts.RemoveAll(script => script.gameObject == obj);
+			coroutines.RemoveAll(routine => routine.owner.gameObject == obj);
 		}
 
 		// Calls the script's method of that name (public or private, on its class or a base
@@ -280,7 +211,7 @@ namespace UnityEngine
 			{
 				return method;
 			}
-			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && method == null; t = t.BaseType)
 			{
 				foreach (MethodInfo candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
@@ -289,10 +220,6 @@ namespace UnityEngine
 						method = candidate;
 						break;
 					}
-				}
-				if (method != null)
-				{
-					break;
 				}
 			}
 			found[message] = method;

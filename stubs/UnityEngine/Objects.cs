@@ -1,9 +1,10 @@
 // Stands in for the Unity engine's object model: Object, GameObject, Transform, Component,
-// Behaviour, MonoBehaviour (with coroutines), Camera, the audio classes, the assets (Texture2D,
-// Font, AudioClip), Resources and Debug. The scene is a plain list of objects; EngineHost runs it.
+// MonoBehaviour (with coroutines), Camera, AudioSource, the assets (Texture2D, Font, AudioClip),
+// Resources and Debug. The scene is a plain list of objects; EngineHost runs it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -11,18 +12,10 @@ namespace UnityEngine
 	{
 		public string name = string.Empty;
 
-		public static void Destroy(Object obj)
-		{
-			Destroy(obj, 0f);
-		}
-
 		// The object goes at the end of the frame in which the delay (in game time) runs out.
-		public static void Destroy(Object obj, float t)
+		public static void Destroy(GameObject obj, float t)
 		{
-			if (obj != null)
-			{
-				EngineHost.ScheduleDestroy(obj, t);
-			}
+			EngineHost.ScheduleDestroy(obj, t);
 		}
 
 		// There is only one scene, so nothing is ever unloaded.
@@ -38,9 +31,8 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		private readonly Transform ownTransform;
-		internal readonly List<Component> components = new List<Component>();
-		internal bool destroyed;
+		private readonly Transform ownTransform = new Transform();
+		private readonly List<Component> components = new List<Component>();
 
 		public GameObject() : this("New Game Object")
 		{
@@ -49,7 +41,6 @@ namespace UnityEngine
 		public GameObject(string name)
 		{
 			this.name = name;
-			ownTransform = new Transform();
 			ownTransform.Attach(this);
 			components.Add(ownTransform);
 			EngineHost.objects.Add(this);
@@ -86,7 +77,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject obj in EngineHost.objects)
 			{
-				if (!obj.destroyed && obj.name == name)
+				if (obj.name == name)
 				{
 					return obj;
 				}
@@ -114,11 +105,6 @@ namespace UnityEngine
 		{
 			get { return owner.transform; }
 		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			return owner.GetComponent<T>();
-		}
 	}
 
 	public class Transform : Component
@@ -140,12 +126,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		public bool useGUILayout = true;
 
@@ -154,22 +135,20 @@ namespace UnityEngine
 			Debug.Log(message);
 		}
 
-		// As in the engine, the routine runs at once up to its first yield; the rest is stepped
-		// once a frame by EngineHost.
-		public Coroutine StartCoroutine(IEnumerator routine)
+		// The routine runs at once up to its first yield; EngineHost steps the rest once a frame.
+		public void StartCoroutine(IEnumerator routine)
 		{
 			Coroutine coroutine = new Coroutine(this, routine);
 			EngineHost.coroutines.Add(coroutine);
 			coroutine.Step();
-			return coroutine;
 		}
 	}
 
-	public class Camera : Behaviour
+	public class Camera : Component
 	{
 	}
 
-	public class AudioSource : Behaviour
+	public class AudioSource : Component
 	{
 		public AudioClip clip;
 		public float pitch = 1f;
@@ -178,26 +157,32 @@ namespace UnityEngine
 		// No sound device: a played clip is written to the log.
 		public void Play()
 		{
-			EngineHost.Log("AudioSource.Play " + (clip != null ? clip.name : "(no clip)") + " pitch " + pitch.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " volume " + volume.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+			EngineHost.Log("AudioSource.Play " + ClipName(clip) + " pitch " + Number(pitch) + " volume " + Number(volume));
 		}
 
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			EngineHost.Log("AudioSource.PlayOneShot " + (clip != null ? clip.name : "(no clip)") + " volume " + volumeScale.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+			EngineHost.Log("AudioSource.PlayOneShot " + ClipName(clip) + " volume " + Number(volumeScale));
 		}
 
 		public void Stop()
 		{
-			EngineHost.Log("AudioSource.Stop " + (clip != null ? clip.name : "(no clip)"));
+			EngineHost.Log("AudioSource.Stop " + ClipName(clip));
+		}
+
+		private static string ClipName(AudioClip clip)
+		{
+			return clip != null ? clip.name : "(no clip)";
+		}
+
+		private static string Number(float value)
+		{
+			return value.ToString("0.00", CultureInfo.InvariantCulture);
 		}
 	}
 
 	// The assets: no art or sound ships, so each is a blank placeholder with a name.
-	public class Texture : Object
-	{
-	}
-
-	public class Texture2D : Texture
+	public class Texture2D : Object
 	{
 	}
 
@@ -226,8 +211,7 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object, new()
 		{
 			T asset = new T();
-			int slash = path.LastIndexOf('/');
-			asset.name = slash >= 0 ? path.Substring(slash + 1) : path;
+			asset.name = path.Substring(path.LastIndexOf('/') + 1);
 			return asset;
 		}
 	}
@@ -240,11 +224,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public class WaitForSeconds : YieldInstruction
+	public class WaitForSeconds
 	{
 		internal readonly float seconds;
 
@@ -254,90 +234,43 @@ namespace UnityEngine
 		}
 	}
 
-	public class WaitForEndOfFrame : YieldInstruction
-	{
-	}
-
-	public class Coroutine : YieldInstruction
+	// A running coroutine. The game's routines yield only WaitForSeconds (wait that long in game
+	// time) or null (wait one frame).
+	internal class Coroutine
 	{
 		internal readonly MonoBehaviour owner;
-		private readonly Stack<IEnumerator> routines = new Stack<IEnumerator>();
-		private float waitUntil = -1f;
-		private Coroutine waitFor;
-		internal bool endOfFrame;
+		private readonly IEnumerator routine;
+		private float waitUntil;
 		internal bool done;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			this.owner = owner;
-			routines.Push(routine);
+			this.routine = routine;
 		}
 
-		// Runs the routine up to its next yield, unless it still waits. A yielded IEnumerator runs
-		// as a sub-routine; WaitForSeconds waits by game time; WaitForEndOfFrame waits for the end
-		// of the frame's OnGUI pass; anything else waits one frame.
+		// Runs the routine up to its next yield, unless it still waits.
 		internal void Step()
 		{
-			if (done || endOfFrame)
+			if (done || Time.realtimeSinceStartup < waitUntil)
 			{
 				return;
 			}
-			if (waitUntil >= 0f)
+			try
 			{
-				if (Time.time < waitUntil)
-				{
-					return;
-				}
-				waitUntil = -1f;
+				done = !routine.MoveNext();
 			}
-			if (waitFor != null)
+			catch (Exception e)
 			{
-				if (!waitFor.done)
-				{
-					return;
-				}
-				waitFor = null;
-			}
-			while (routines.Count > 0)
-			{
-				IEnumerator routine = routines.Peek();
-				bool more;
-				try
-				{
-					more = routine.MoveNext();
-				}
-				catch (Exception e)
-				{
-					done = true;
-					EngineHost.Error("coroutine of " + owner.GetType().Name, e);
-					return;
-				}
-				if (!more)
-				{
-					routines.Pop();
-					continue;
-				}
-				object yielded = routine.Current;
-				IEnumerator nested = yielded as IEnumerator;
-				if (nested != null)
-				{
-					routines.Push(nested);
-					continue;
-				}
-				WaitForSeconds wait = yielded as WaitForSeconds;
-				if (wait != null)
-				{
-					waitUntil = Time.time + wait.seconds;
-				}
-				endOfFrame = yielded is WaitForEndOfFrame;
-				Coroutine other = yielded as Coroutine;
-				if (other != null && !other.done)
-				{
-					waitFor = other;
-				}
+				done = true;
+				EngineHost.Error("coroutine of " + owner.GetType().Name, e);
 				return;
 			}
-			done = true;
+			WaitForSeconds wait = routine.Current as WaitForSeconds;
+			if (!done && wait != null)
+			{
+				waitUntil = Time.realtimeSinceStartup + wait.seconds;
+			}
 		}
 	}
 }

@@ -12,70 +12,41 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor,
-		OSXPlayer,
 		WindowsPlayer,
 		WindowsEditor,
 		IPhonePlayer,
 		Android
 	}
 
+	// The device languages the game names.
 	public enum SystemLanguage
 	{
 		Afrikaans,
-		Arabic,
 		Basque,
-		Belarusian,
-		Bulgarian,
 		Catalan,
 		Chinese,
-		Czech,
 		Danish,
 		Dutch,
 		English,
-		Estonian,
-		Faroese,
-		Finnish,
 		French,
 		German,
-		Greek,
-		Hebrew,
-		Hungarian,
-		Icelandic,
-		Indonesian,
 		Italian,
-		Japanese,
-		Korean,
-		Latvian,
-		Lithuanian,
 		Norwegian,
-		Polish,
 		Portuguese,
-		Romanian,
 		Russian,
-		SerboCroatian,
-		Slovak,
-		Slovenian,
 		Spanish,
-		Swedish,
-		Thai,
-		Turkish,
-		Ukrainian,
-		Vietnamese,
-		Unknown
+		Swedish
 	}
 
 	public enum NetworkReachability
 	{
 		NotReachable,
-		ReachableViaCarrierDataNetwork,
 		ReachableViaLocalAreaNetwork
 	}
 
 	public static class SleepTimeout
 	{
 		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 
 	public static class Screen
@@ -93,7 +64,7 @@ namespace UnityEngine
 			get { return screenHeight; }
 		}
 
-		public static int sleepTimeout = SleepTimeout.SystemSetting;
+		public static int sleepTimeout;
 
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
@@ -104,15 +75,10 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		// Game time in seconds, moved on by EngineHost.RunFrame.
-		public static float time { get; internal set; }
+		// Game time in seconds, moved on by EngineHost.RunFrame (there is no other clock).
+		public static float realtimeSinceStartup { get; internal set; }
 
 		public static float deltaTime { get; internal set; }
-
-		public static float realtimeSinceStartup
-		{
-			get { return time; }
-		}
 	}
 
 	public static class Application
@@ -132,7 +98,7 @@ namespace UnityEngine
 			get { return NetworkReachability.ReachableViaLocalAreaNetwork; }
 		}
 
-		public static int targetFrameRate = -1;
+		public static int targetFrameRate;
 
 		// The app's own data folder: the one that holds the PlayerPrefs file.
 		public static string persistentDataPath
@@ -143,9 +109,8 @@ namespace UnityEngine
 		// Nothing is painted, so the shot is a blank white PNG of the screen's size.
 		public static void CaptureScreenshot(string filename)
 		{
-			string path = Path.IsPathRooted(filename) ? filename : Path.Combine(persistentDataPath, filename);
-			File.WriteAllBytes(path, BlankPng(Screen.width, Screen.height));
-			EngineHost.Log("Application.CaptureScreenshot " + path);
+			File.WriteAllBytes(filename, BlankPng(Screen.width, Screen.height));
+			EngineHost.Log("Application.CaptureScreenshot " + filename);
 		}
 
 		private static byte[] BlankPng(int width, int height)
@@ -228,11 +193,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				using (System.Security.Cryptography.SHA1 sha = System.Security.Cryptography.SHA1.Create())
-				{
-					byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName));
-					return Convert.ToHexString(hash).ToLowerInvariant();
-				}
+				byte[] hash = System.Security.Cryptography.SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName));
+				return Convert.ToHexString(hash).ToLowerInvariant();
 			}
 		}
 	}
@@ -267,11 +229,6 @@ namespace UnityEngine
 			return Values.ContainsKey(key);
 		}
 
-		public static void DeleteKey(string key)
-		{
-			Values.Remove(key);
-		}
-
 		public static void DeleteAll()
 		{
 			Values.Clear();
@@ -292,38 +249,23 @@ namespace UnityEngine
 			Values[key] = value ?? string.Empty;
 		}
 
-		// A key missing or stored as another type gives the default, as in the engine.
+		// A key missing or stored as another type gives 0 or the empty string.
 		public static int GetInt(string key)
 		{
-			return GetInt(key, 0);
-		}
-
-		public static int GetInt(string key, int defaultValue)
-		{
 			object value;
-			return Values.TryGetValue(key, out value) && value is int ? (int)value : defaultValue;
+			return Values.TryGetValue(key, out value) && value is int ? (int)value : 0;
 		}
 
 		public static float GetFloat(string key)
 		{
-			return GetFloat(key, 0f);
-		}
-
-		public static float GetFloat(string key, float defaultValue)
-		{
 			object value;
-			return Values.TryGetValue(key, out value) && value is float ? (float)value : defaultValue;
+			return Values.TryGetValue(key, out value) && value is float ? (float)value : 0f;
 		}
 
 		public static string GetString(string key)
 		{
-			return GetString(key, string.Empty);
-		}
-
-		public static string GetString(string key, string defaultValue)
-		{
 			object value;
-			return Values.TryGetValue(key, out value) && value is string ? (string)value : defaultValue;
+			return Values.TryGetValue(key, out value) && value is string ? (string)value : string.Empty;
 		}
 
 		// One key a line: type letter (i, f, s), key and value, tab-separated and escaped.

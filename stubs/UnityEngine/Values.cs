@@ -18,11 +18,6 @@ namespace UnityEngine
 			this.width = width;
 			this.height = height;
 		}
-
-		public bool Contains(Vector2 point)
-		{
-			return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
-		}
 	}
 
 	public struct Color
@@ -40,14 +35,9 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		// Colours within a tiny distance of each other count as equal, as in the engine.
 		public static bool operator ==(Color lhs, Color rhs)
 		{
-			float dr = lhs.r - rhs.r;
-			float dg = lhs.g - rhs.g;
-			float db = lhs.b - rhs.b;
-			float da = lhs.a - rhs.a;
-			return dr * dr + dg * dg + db * db + da * da < 9.99999944E-11f;
+			return lhs.r == rhs.r && lhs.g == rhs.g && lhs.b == rhs.b && lhs.a == rhs.a;
 		}
 
 		public static bool operator !=(Color lhs, Color rhs)
@@ -55,6 +45,7 @@ namespace UnityEngine
 			return !(lhs == rhs);
 		}
 
+		// The compiler asks for these beside ==.
 		public override bool Equals(object other)
 		{
 			return other is Color && this == (Color)other;
@@ -62,27 +53,19 @@ namespace UnityEngine
 
 		public override int GetHashCode()
 		{
-			return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1);
+			return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode();
 		}
 	}
 
+	// Only the width of a measured text is asked for.
 	public struct Vector2
 	{
 		public float x;
-		public float y;
-
-		public Vector2(float x, float y)
-		{
-			this.x = x;
-			this.y = y;
-		}
 	}
 
+	// Positions are only copied from one transform to another.
 	public struct Vector3
 	{
-		public float x;
-		public float y;
-		public float z;
 	}
 
 	public class RectOffset
@@ -91,23 +74,10 @@ namespace UnityEngine
 		public int right;
 		public int top;
 		public int bottom;
-
-		public RectOffset(int left, int right, int top, int bottom)
-		{
-			this.left = left;
-			this.right = right;
-			this.top = top;
-			this.bottom = bottom;
-		}
 	}
 
 	public static class Mathf
 	{
-		public static int Max(int a, int b)
-		{
-			return a > b ? a : b;
-		}
-
 		public static float Max(float a, float b)
 		{
 			return a > b ? a : b;
@@ -118,34 +88,23 @@ namespace UnityEngine
 			return a < b ? a : b;
 		}
 
-		private static float Clamp01(float value)
-		{
-			return value < 0f ? 0f : (value > 1f ? 1f : value);
-		}
-
-		// Hermite ease between from and to; t is clamped to 0..1.
+		// Eases from from to to as t goes from 0 to 1 (t is clamped): s = 3t^2 - 2t^3.
 		public static float SmoothStep(float from, float to, float t)
 		{
-			t = Clamp01(t);
-			t = -2f * t * t * t + 3f * t * t;
-			return to * t + from * (1f - t);
+			t = t < 0f ? 0f : (t > 1f ? 1f : t);
+			float s = t * t * (3f - 2f * t);
+			return from * (1f - s) + to * s;
 		}
 	}
 
 	public static class Random
 	{
-		private static int currentSeed = Environment.TickCount;
-		private static System.Random generator = new System.Random(currentSeed);
+		private static System.Random generator = new System.Random();
 
 		// Setting the seed restarts the sequence, so the same seed gives the same numbers.
 		public static int seed
 		{
-			get { return currentSeed; }
-			set
-			{
-				currentSeed = value;
-				generator = new System.Random(value);
-			}
+			set { generator = new System.Random(value); }
 		}
 
 		// The int form leaves max out (unless min == max); the float form may return max.
