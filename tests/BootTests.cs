@@ -23,4 +23,19 @@ public class BootTests
 			Assert.Equal("FRONT_PAGE", game.Page());
 		}
 	}
+
+	[Fact]
+	public void GuestGetsNoDailyPuzzleRewardOrMatchAndTimesOutInMatchmaking()
+	{
+		using (Game game = new Game())
+		{
+			System.IO.File.WriteAllText(game.prefs, "i\tauthenticateSuccess\t0\ni\tauthenticateInit\t1\ni\ttutorialflags\t1048575\ni\ttutorialflags2\t1073741823\n");
+			game.Run("wait 15;tap 240 640;wait 3;show;tap 240 640;wait 3;tap 240 640;wait 3;show;tap 240 432;wait 2;tap 240 240;wait 2;tap 240 136;wait 2;tap 240 176;wait 12;show;tap 240 400;wait 2;show");
+			Assert.True(game.Shown("Sign in to get daily puzzles", 0));
+			Assert.Equal("FRONT_PAGE", game.Page(1));
+			Assert.Contains("coins 0 ", game.Shows()[1][1]);
+			Assert.True(game.Shown("Couldn't find a player", 2));
+			Assert.Equal("MULTIPLAY_THEME_SELECT", game.Page(3));
+		}
+	}
 }

@@ -13,6 +13,18 @@ public class UnlockTests
 			Assert.Contains("label \"PLAY!\" 72 256 ", game.output);
 		}
 	}
+
+	[Fact]
+	public void UnlockWithTooFewCoinsLeadsToTheCoinStore()
+	{
+		using (Game game = new Game().Veteran())
+		{
+			System.IO.File.AppendAllText(game.prefs, "i\tfreeCoinGamecenter\t1\ni\tcoins\t10\n");
+			game.Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 188;wait 2;tap 240 304;wait 1;tap 240 360;wait 1;tap 240 360;wait 1;tap 240 360;wait 2;show");
+			Assert.Equal("STORE_COINS", game.Page());
+			Assert.Contains("coins 10 ", game.output);
+		}
+	}
 }
 
 public class TierUnlockTests
