@@ -20,16 +20,17 @@ public class ProfileTests
 	}
 
 	[Fact]
-	public void AvatarAndCountryAreKeptAfterARestartAndTheUserSignsOut()
+	public void TitleAvatarAndCountryAreKeptAfterARestartAndTheUserSignsOut()
 	{
 		using (Game game = new Game().Veteran())
 		{
-			File.AppendAllText(game.prefs, "i\tbadgeTokens\t1\n");
-			game.Run(ToTheFrontPage + ";tap 187 760;wait 2;tap 240 660;wait 3;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 528;wait 3;tap 240 424;wait 2;tap 130 192;wait 2;tap 240 492;wait 2;tap 130 172;wait 2;tap 240 696;wait 1;show");
+			File.AppendAllText(game.prefs, "i\tbadgeTokens\t1\ni\tpuzzle0_0_0_0\t4095\ni\tpuzzle0_0_0_1\t4095\ni\tpuzzle0_0_0_2\t4095\ni\tpuzzle0_0_0_3\t4095\ni\tpuzzle0_0_0_4\t4095\n");
+			game.Run(ToTheFrontPage + ";tap 187 760;wait 2;tap 240 660;wait 3;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 528;wait 3;tap 240 356;wait 2;tap 240 184;wait 2;tap 240 424;wait 2;tap 130 192;wait 2;tap 240 492;wait 2;tap 130 172;wait 2;tap 240 696;wait 1;show");
 			Assert.True(game.Shown("NOT SIGNED IN"));
 			game.Run("wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 528;wait 3;show");
 			Assert.Equal("PROFILE_PAGE", game.Page());
 			Assert.Contains("Country FRANCE_03", game.output);
+			Assert.Contains("Title Day tripper", game.output);
 			Assert.DoesNotContain("Current badge BADGE_INITITAL", game.output);
 		}
 	}
