@@ -729,7 +729,7 @@ public partial class QuizScript : MonoBehaviour {
 			break;
 			
 			
-		// Only the START substate sets targets. Other puzzle substates leave elements 1 to 28 at
+		// Only the PLAY substate sets targets. Other puzzle substates leave elements 1 to 28 at
 		// rest, and only the background and slot 29 move.
 		case NewQuizState.PLAY_DOPUZZLE:
 			switch (dopuzzlestate) {

@@ -356,7 +356,7 @@ public partial class QuizScript : MonoBehaviour
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.LITERATURE_4, (int)QuizData.Theme.WilliamShakespeare] = "#shakespeare";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.LITERATURE_4, (int)QuizData.Theme.TheWordBooks] = "#hobbit";
 
-		NormalPuzzleTwitterHashtag[(int)QuizData.Category.MOVIES_5, (int)QuizData.Theme.Cartoons] = "#disney";
+		NormalPuzzleTwitterHashtag[(int)QuizData.Category.MOVIES_5, (int)QuizData.Theme.TIER_1] = "#disney";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.MOVIES_5, (int)QuizData.Theme.Heroes] = "#movie";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.MOVIES_5, (int)QuizData.Theme.AROUNDTHEWORLD] = "#quotes";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.MOVIES_5, (int)QuizData.Theme.SPAIN] = "#pixar";
@@ -411,8 +411,8 @@ public partial class QuizScript : MonoBehaviour
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.BreakingBad] = "#breakingbad";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.HowIMetYourMother] = "#himym";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.JingoMakeWeBuy] = "#commercial";
-		// The Cartoons theme appears under both AnythingGoes and TVShows. Each pair has its own
-		// slot, so the two hashtags are independent.
+		// The Cartoons theme appears under both MOVIES_5 (its TIER_1) and TOYS_AND_GAMES_9. Each
+		// pair has its own slot, so the two hashtags are independent.
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.Cartoons] = "#cartoons";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.GoTeam] = "#tv";
 		NormalPuzzleTwitterHashtag[(int)QuizData.Category.TOYS_AND_GAMES_9, (int)QuizData.Theme.TheWalkingDead] = "#thewalkingdead";

@@ -27,7 +27,7 @@ public partial class QuizScript : MonoBehaviour {
 		}
 		else
 		{
-			twitterTextString = "I'm an expert on " + GetPuzzleHeading() + " - are you?" + links;
+			twitterTextString = "I'm an expert on " + GetPuzzleHeading() + " - are you? " + NormalPuzzleTwitterHashtag[(int)currentCategory, (int)currentTheme] + links;
 		}
 		QuizTwitter.SetTwitterTextItems(twitterTextString, string.Empty);
 	}

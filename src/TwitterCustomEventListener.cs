@@ -3,7 +3,7 @@ using Prime31;
 
 
 /// <summary>
-/// Forwards the Twitter plug-in's login and post results: the login to QuizTwitter's flags and
+/// Forwards the Twitter plug-in's login and post results: the login (or its failure) to QuizTwitter's flags and
 /// QuizScript.TwitterLoggedin (which gives the Twitter reward once), a post's result to the flags
 /// the reward screen waits on.
 /// </summary>
@@ -12,6 +12,7 @@ public class TwitterCustomEventListener : MonoBehaviour
 	void OnEnable()
 	{
 		TwitterComboManager.loginSucceededEvent += loginSucceededEvent;
+		TwitterComboManager.loginFailedEvent += loginFailedEvent;
 		TwitterComboManager.postSucceededEvent += postSucceededEvent;
 		TwitterComboManager.postFailedEvent += postFailedEvent;
 	}
@@ -21,6 +22,7 @@ public class TwitterCustomEventListener : MonoBehaviour
 	{
 		// Remove all event handlers
 		TwitterComboManager.loginSucceededEvent -= loginSucceededEvent;
+		TwitterComboManager.loginFailedEvent -= loginFailedEvent;
 		TwitterComboManager.postSucceededEvent -= postSucceededEvent;
 		TwitterComboManager.postFailedEvent -= postFailedEvent;
 	}
@@ -30,6 +32,12 @@ public class TwitterCustomEventListener : MonoBehaviour
 	{
 		QuizTwitter.twitterLoggedIn = true;
 		QuizScript.TwitterLoggedin();
+	}
+	
+	
+	void loginFailedEvent( string error )
+	{
+		QuizTwitter.twitterFailedLoggedIn = true;
 	}
 	
 	

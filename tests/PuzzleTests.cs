@@ -2,8 +2,8 @@ using Xunit;
 
 public class PuzzleTests
 {
-	const string ToPuzzleOne = "wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 128;wait 2;tap 288 136;wait 2";
-	const string Answers = "tap 182 512;wait 1;tap 297 616;wait 1;tap 297 512;wait 1;tap 412 616;wait 1;tap 182 564;wait 1;tap 412 512;wait 1;tap 297 564;wait 1;tap 67 668;wait 1;tap 67 616;wait 1;tap 67 564;wait 1;tap 182 616;wait 1;tap 67 512;wait 1;tap 182 668;wait 1;tap 412 564;wait 1";
+	public const string ToPuzzleOne = "wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 128;wait 2;tap 288 136;wait 2";
+	public const string Answers = "tap 182 512;wait 1;tap 297 616;wait 1;tap 297 512;wait 1;tap 412 616;wait 1;tap 182 564;wait 1;tap 412 512;wait 1;tap 297 564;wait 1;tap 67 668;wait 1;tap 67 616;wait 1;tap 67 564;wait 1;tap 182 616;wait 1;tap 67 512;wait 1;tap 182 668;wait 1;tap 412 564;wait 1";
 
 	[Fact]
 	public void PuzzleIsPlayedFromItsPiecesToTheRewardChestAndShared()
@@ -17,7 +17,8 @@ public class PuzzleTests
 			Assert.Contains("coins 120 ", game.Shows()[3][1]);
 			Assert.Contains("coins 220 ", game.Shows()[4][1]);
 			Assert.Contains("log EtceteraAndroid: share", game.output);
-			Assert.Contains("log TwitterCombo: posted ", game.output);
+			// The tweet carries the theme's own hashtag.
+			Assert.Contains("log TwitterCombo: posted I'm an expert on US States - are you? #usa ", game.output);
 		}
 	}
 

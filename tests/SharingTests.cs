@@ -1,5 +1,6 @@
 using Xunit;
 
+[Collection("in-process")]
 public class SharingTests
 {
 	const string ToTheFrontPage = "wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2";
@@ -11,6 +12,18 @@ public class SharingTests
 		{
 			Assert.Contains("log EtceteraAndroid: share: Check this game out", game.output);
 			Assert.Equal(2, game.output.Split("log EtceteraAndroid: share: ").Length - 1);
+		}
+	}
+
+	[Fact]
+	public void FailedTwitterLoginPostsNothing()
+	{
+		using (Game game = new Game().Veteran())
+		using (InProcess run = new InProcess())
+		{
+			run.Run(game, PuzzleTests.ToPuzzleOne + ";" + PuzzleTests.Answers + ";wait 5;tap 240 500;wait 7;tap 336 240;wait 3;tap 144 240;wait 1;tap 240 560;wait 3;show", () => run.Set("Prime31.TwitterCombo", "failNextLoginForTest", true));
+			Assert.DoesNotContain("log TwitterCombo: posted", game.output);
+			Assert.True(game.Shown("Twitter login failed"));
 		}
 	}
 }

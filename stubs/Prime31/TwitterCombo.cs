@@ -1,5 +1,6 @@
-// Stands in for the Prime31 Twitter plug-in: login succeeds as one local account, and each post is
-// recorded in a list and reported through TwitterComboManager.
+// Stands in for the Prime31 Twitter plug-in: login succeeds as one local account (unless a test
+// asks the next one to fail), and each post is recorded in a list and reported through
+// TwitterComboManager.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -14,6 +15,9 @@ namespace Prime31
 
 		private static bool loggedIn = false;
 
+		// Set only by a test: the next login dialog is cancelled.
+		public static bool failNextLoginForTest = false;
+
 		public static void init(string consumerKey, string consumerSecret)
 		{
 		}
@@ -25,6 +29,12 @@ namespace Prime31
 
 		public static void showLoginDialog()
 		{
+			if (failNextLoginForTest)
+			{
+				failNextLoginForTest = false;
+				TwitterComboManager.RaiseLoginFailed("login cancelled");
+				return;
+			}
 			loggedIn = true;
 			TwitterComboManager.RaiseLoginSucceeded(LOCAL_ACCOUNT);
 		}

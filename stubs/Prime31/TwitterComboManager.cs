@@ -7,6 +7,8 @@ namespace Prime31
 	{
 		// Carries the account name.
 		public static event Action<string> loginSucceededEvent;
+		// Carries the error.
+		public static event Action<string> loginFailedEvent;
 		public static event Action postSucceededEvent;
 		// Carries the error.
 		public static event Action<string> postFailedEvent;
@@ -14,6 +16,11 @@ namespace Prime31
 		internal static void RaiseLoginSucceeded(string username)
 		{
 			if (loginSucceededEvent != null) { loginSucceededEvent(username); }
+		}
+
+		internal static void RaiseLoginFailed(string error)
+		{
+			if (loginFailedEvent != null) { loginFailedEvent(error); }
 		}
 
 		internal static void RaisePostSucceeded()
