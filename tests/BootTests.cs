@@ -15,12 +15,15 @@ public class BootTests
 	}
 
 	[Fact]
-	public void VeteranBootsThroughThePackAndDailyPagesToTheFrontPage()
+	public void PauseSavesProgressThatARestartGoesOnFrom()
 	{
-		using (Game game = new Game().Veteran().Run("wait 15;show;tap 240 640;wait 3;show;tap 240 640;wait 3;show;tap 240 640;wait 3;show"))
+		using (Game game = new Game().Veteran())
 		{
-			Assert.Equal("AUTHENTICATE_SUCCESS", game.Page(0));
-			Assert.Equal("FRONT_PAGE", game.Page());
+			// A bought hint and two answers of US States I, then the app is paused and killed.
+			game.Kill(PuzzleTests.ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;tap 182 512;wait 1;tap 297 616;wait 1;tap 297 512;wait 1;tap 412 616;wait 1;pause");
+			game.Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 128;wait 2;show");
+			Assert.Contains("coins 20 ", game.Shows()[0][1]);
+			Assert.True(game.Shown("28%"));
 		}
 	}
 

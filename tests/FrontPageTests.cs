@@ -46,11 +46,15 @@ public class FrontPageTests
 	}
 
 	[Fact]
-	public void LanguageFollowsTheDevice()
+	public void LanguageAndCountryFollowTheDeviceAndTheCountryIsKept()
 	{
-		using (Game game = new Game().Veteran().Run("wait 15;show", "--language", "Spanish"))
+		const string ToTheProfile = "wait 15;show;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 528;wait 3;show";
+		using (Game game = new Game().Veteran().Run(ToTheProfile, "--language", "Spanish"))
 		{
-			Assert.True(game.Shown("PLAY-sp"));
+			Assert.True(game.Shown("PLAY-sp", 0));
+			Assert.Contains(" SPAIN_08\"", game.output);
+			game.Run(ToTheProfile, "--language", "German");
+			Assert.Contains(" SPAIN_08\"", game.output);
 		}
 	}
 

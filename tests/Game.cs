@@ -19,7 +19,7 @@ public class Game : IDisposable
 		return this;
 	}
 
-	public Game Run(string input, params string[] args)
+	private Process Start(string[] args)
 	{
 		string dll = Path.Combine(AppContext.BaseDirectory, "example.dll");
 		ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
@@ -29,7 +29,12 @@ public class Game : IDisposable
 			start.ArgumentList.Add(arg);
 		}
 		start.Environment["PLAYERPREFS_FILE"] = prefs;
-		using (Process process = Process.Start(start))
+		return Process.Start(start);
+	}
+
+	public Game Run(string input, params string[] args)
+	{
+		using (Process process = Start(args))
 		{
 			var error = process.StandardError.ReadToEndAsync();
 			process.StandardInput.Write(input.Replace(";", "\n") + "\nquit\n");
@@ -39,6 +44,23 @@ public class Game : IDisposable
 			errors = error.Result;
 		}
 		Assert.DoesNotContain("exception in", errors);
+		return this;
+	}
+
+	// Runs the input, then kills the process as Android kills an app in the background: without
+	// quit, so nothing is saved on the way out.
+	public Game Kill(string input)
+	{
+		using (Process process = Start(new string[0]))
+		{
+			process.StandardInput.Write(input.Replace(";", "\n") + "\nshow\n");
+			process.StandardInput.Flush();
+			while (!process.StandardOutput.ReadLine().StartsWith("page "))
+			{
+			}
+			process.Kill();
+			process.WaitForExit();
+		}
 		return this;
 	}
 
