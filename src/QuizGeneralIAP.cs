@@ -160,14 +160,6 @@ public class QuizGeneralIAP : MonoBehaviour
 		}
 	}
 
-	public static string[] SKUs
-	{
-		get
-		{
-			return skus;
-		}
-	}
-
 	
 	public static void SetWantedTierPurchase(purchaseType purchase)
 	{
@@ -275,6 +267,7 @@ public class QuizGeneralIAP : MonoBehaviour
 		restorePurchases = true;
 		restorePurchasesEnded = false;
 		restorePurchasesFailed = false;
+		androidIAPstate = androidIAPState.INIT;
 	}
 	
 	public static void EndRestorePurchases()
@@ -739,6 +732,10 @@ public class QuizGeneralIAP : MonoBehaviour
 					}
 				break;
 			case androidIAPState.GET_INVENTORY_FAILED:
+					if (restorePurchases)
+					{
+						FailRestorePurchases();
+					}
 					if (queryInventoryTimer > 20.0f && Application.internetReachability != NetworkReachability.NotReachable )
 					{
 						androidIAPstate = androidIAPState.INIT;
@@ -867,7 +864,10 @@ public class QuizGeneralIAP : MonoBehaviour
 					break;
 				
 			case androidIAPState.ALL_CHECKING_DONE:
-				//do nothing!
+				if (restorePurchases)
+				{
+					FinishRestorePurchases();
+				}
 				break;
 			
 			default:

@@ -322,7 +322,7 @@ public partial class QuizScript : MonoBehaviour {
 			DoPageLabel(0.5f, 0.56f, 3, GetText(QuizLanguage.textId.TEXTID_UNLOCKACCESSALLDAILYPUZZLES), drawUpdate);
 			if (DoPageButton(0.5f, 0.66f, 3, GetText(QuizLanguage.textId.TEXTID_UNLOCKALLDAILYPUZZLES), drawUpdate))
 			{
-				QuizGeneralIAP.MakeAPurchase(QuizGeneralIAP.purchaseType.DAILY_UNLOCK);
+				StartStorePurchase(QuizGeneralIAP.purchaseType.DAILY_UNLOCK);
 			}
 			// A purchase made here opens every daily puzzle.
 			if (!drawUpdate && playerdata.dailysAllUnlocked && wantedQuizState == currentQuizState)

@@ -1,6 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
-using Prime31;
 
 public partial class QuizScript : MonoBehaviour {
 
@@ -167,7 +165,7 @@ public partial class QuizScript : MonoBehaviour {
 
 	/// <summary>
 	/// Google Play has no restore call of its own: the items owned come back with the inventory,
-	/// and each is granted again through RestorePurchase.
+	/// which QuizGeneralIAPUpdate queries again and validates.
 	/// </summary>
 	private void DoStoreRestorePage(bool drawUpdate)
 	{
@@ -193,28 +191,7 @@ public partial class QuizScript : MonoBehaviour {
 		if (DoPageButton(0.5f, 0.55f, 3, GetText(QuizLanguage.textId.TEXTID_RESTOREPURCHASES), drawUpdate))
 		{
 			QuizGeneralIAP.BeginRestorePurchases();
-			GoogleIABManager.queryInventorySucceededEvent += RestoreInventorySucceeded;
-			GoogleIABManager.queryInventoryFailedEvent += RestoreInventoryFailed;
-			GoogleIAB.queryInventory(QuizGeneralIAP.SKUs);
 		}
-	}
-
-	private static void RestoreInventorySucceeded(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus)
-	{
-		GoogleIABManager.queryInventorySucceededEvent -= RestoreInventorySucceeded;
-		GoogleIABManager.queryInventoryFailedEvent -= RestoreInventoryFailed;
-		for (int i = 0; i < purchases.Count; i++)
-		{
-			QuizGeneralIAP.RestorePurchase(purchases[i].productId);
-		}
-		QuizGeneralIAP.FinishRestorePurchases();
-	}
-
-	private static void RestoreInventoryFailed(string error)
-	{
-		GoogleIABManager.queryInventorySucceededEvent -= RestoreInventorySucceeded;
-		GoogleIABManager.queryInventoryFailedEvent -= RestoreInventoryFailed;
-		QuizGeneralIAP.FailRestorePurchases();
 	}
 
 	/// <summary>

@@ -19,6 +19,19 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void DailyUnlockIsRefusedUnpaidAndTheStoreStillBuys()
+	{
+		using (Game game = new Game().Veteran().Run("wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 336;wait 2;tap 132 720;wait 1;tap 240 136;wait 2;tap 240 528;wait 3;show;tap 240 40;wait 2;tap 240 40;wait 2;tap 86 760;wait 2;tap 240 160;wait 2;tap 240 272;wait 0.5;show"))
+		{
+			Assert.Contains("purchase of extra_daily not paid", game.output);
+			Assert.Equal("UNLOCK_DAILY_PUZZLE", game.Page(0));
+			Assert.Contains("coins 100 ", game.Shows()[0][1]);
+			Assert.Equal("PURCHASE", game.Page(1));
+			Assert.Contains("purchase of coins1000 not paid", game.output);
+		}
+	}
+
+	[Fact]
 	public void VideoEarnsCoins()
 	{
 		using (Game game = new Game().Veteran().Run(ToTheStore + ";tap 240 472;wait 2;tap 240 200;wait 2.5;show"))
