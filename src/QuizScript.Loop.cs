@@ -49,11 +49,9 @@ public partial class QuizScript : MonoBehaviour {
 		}
 
 		QuizGeneralIAP.QuizGeneralIAPUpdate();
-		// The ads and achievement objects are made by the start loop, once the tutorial is done.
-		if (quizAdsObject != null)
-		{
-			QuizAds.AdsUpdate();
-		}
+		// AdsUpdate is static, so an offered video plays before the start loop makes the ads
+		// object; the achievement object is made once the tutorial is done.
+		QuizAds.AdsUpdate();
 		if (quizAchievementsObject != null)
 		{
 			QuizAchivements.AchievementsUpdate();
@@ -95,6 +93,12 @@ public partial class QuizScript : MonoBehaviour {
 			currentAuthenticateState = wantedAuthenticateState;
 			SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
 			EnterQuizState(lastQuizState);
+		}
+		// Every exit sends slot 29 up; a page asked for while it was the current one has slid out
+		// all the same, so it is laid in again.
+		else if (offsetsTargetPosY[29] != 0f)
+		{
+			SetupOffsets(currentQuizState, currentAuthenticateState, dopuzzlestate);
 		}
 	}
 

@@ -182,12 +182,13 @@ public partial class QuizScript : MonoBehaviour {
 				SetTutorialFlag(4);
 				SetupPuzzle();
 				ResetHintTimer();
+				// The bonus pays for the hint that stage 2 asks for.
+				GivePlayerCoins(TUTORIAL_COIN_BONUS, GetText(QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BONUSCOINS));
 			}
 			else
 			{
 				// The tutorial puzzle is done; the next front page request goes to the categories.
 				SetTutorialFlag(10);
-				GivePlayerCoins(TUTORIAL_COIN_BONUS, GetText(QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_BONUSCOINS));
 				SetWantedQuizState(NewQuizState.FRONT_PAGE);
 			}
 		}

@@ -15,6 +15,20 @@ public class BootTests
 	}
 
 	[Fact]
+	public void GuestBuysTheTutorialHintWithTheBonusAndReachesTheFrontPage()
+	{
+		// The tutorial puzzle (its hint bought), Back on the categories, then the first puzzle with a video hint.
+		string tutorial = "wait 10;tap 240 544;wait 5;tap 408 456;wait 1;tap 408 456;wait 1;tap 297 564;wait 1;tap 297 616;wait 1;tap 408 456;wait 2;tap 240 184;wait 2;tap 240 304;wait 2;tap 182 512;wait 1;tap 412 616;wait 1;tap 182 668;wait 1;tap 412 512;wait 5;tap 408 456;wait 3;tap 240 40;wait 2;show";
+		string firstPuzzle = "tap 240 132;wait 2;tap 240 128;wait 2;tap 288 136;wait 2;tap 240 144;wait 2;tap 240 400;wait 3;tap 182 512;wait 1;tap 297 616;wait 1;tap 297 564;wait 1;tap 412 616;wait 1;tap 182 668;wait 1;tap 412 512;wait 5;tap 240 272;wait 2;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 40;wait 3;show";
+		using (Game game = new Game().Run(tutorial + ";" + firstPuzzle))
+		{
+			Assert.Contains("label \"SELECT A CATEGORY\" 24 -4 432 88", game.Shows()[0]);
+			Assert.Equal("FRONT_PAGE", game.Page());
+			Assert.Contains("coins 430 ", game.Shows()[1][1]);
+		}
+	}
+
+	[Fact]
 	public void VeteranBootsThroughThePackAndDailyPagesToTheFrontPage()
 	{
 		using (Game game = new Game().Veteran().Run("wait 15;show;tap 240 640;wait 3;show;tap 240 640;wait 3;show;tap 240 640;wait 3;show"))
