@@ -330,6 +330,10 @@ public partial class QuizScript : MonoBehaviour {
 						{
 							ResetNewsTitleGained();
 						}
+						else if (currentQuizState == NewQuizState.PROFILE_AVATAR)
+						{
+							ResetNewsBadges(true);
+						}
 
 						//When back button is pressed daily leaderboard records timer is recorded.
 						if (currentQuizState == NewQuizState.PLAY_DOPUZZLE && wantedQuizState == NewQuizState.PLAY_DAILY_PUZZLE_SELECT && DailyPuzzleHasLeaderboard(activeDailyPuzzle))

@@ -4,9 +4,10 @@ using UnityEngine;
 public partial class QuizScript : MonoBehaviour {
 
 	/// <summary>
-	/// Creates the static tables that the setup methods only fill in (SetupBadgeMappings,
-	/// InitBadgeHashtags, InitDailyPuzzleHashtags, InitPuzzleHashtags, Awake's uiPics, ...) and
-	/// those the game reads and writes in place. Each size is the one its users index up to.
+	/// Creates the static tables that the setup methods only fill in (InitBadgeHashtags,
+	/// InitDailyPuzzleHashtags, InitPuzzleHashtags, Awake's uiPics, ...) and those the game reads
+	/// and writes in place, and fills the badge tables (SetupBadgeMappings) before anything reads
+	/// them. Each size is the one its users index up to.
 	/// </summary>
 	static QuizScript()
 	{
@@ -120,6 +121,7 @@ public partial class QuizScript : MonoBehaviour {
 		// and 32 owned flags to an int for the normal ids 0 to 328 (the bands share the index).
 		badgeArray = new Badges[QuizLanguage.numCategories, QuizLanguage.numTiers];
 		badgesToBadgePic = new int[(int)Badges.MAX];
+		SetupBadgeMappings();
 		badgeUnlockedBitArray = new int[((int)Badges.BADGE_MAX_BADGETEXTURES + 31) / 32];
 		badgeUnlockedBitArrayBronze = new int[((int)Badges.BADGE_MAX_BADGETEXTURES + 31) / 32];
 		badgeUnlockedBitArraySilver = new int[((int)Badges.BADGE_MAX_BADGETEXTURES + 31) / 32];

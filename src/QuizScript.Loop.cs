@@ -287,6 +287,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			DrawQuizPage(false);
 		}
+		DoRewardPopups();
 		GUI.color = colourNormal;
 	}
 }

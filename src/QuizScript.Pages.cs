@@ -247,6 +247,21 @@ public partial class QuizScript : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// The news marker, as on the bottom bar: the highlight circle with the count in it, drawn
+	/// only while there is news.
+	/// </summary>
+	private void DoNewsMarker(float posX, float posY, int button, int count, bool drawUpdate)
+	{
+		if (drawUpdate && count > 0)
+		{
+			float size = Screen.width * 0.08f;
+			GUI.color = colourNewsHighlight;
+			GUI.DrawTexture(new Rect(Screen.width * posX - size / 2f + offsetsPosX[button], Screen.height * posY - size / 2f, size, size), uiPics[28]);
+			DoPageLabel(posX, posY, size, size, button, count + "", drawUpdate);
+		}
+	}
+
 	private void DoSignInPage(bool drawUpdate)
 	{
 		switch (currentQuizState)
@@ -312,12 +327,15 @@ public partial class QuizScript : MonoBehaviour {
 		case authenticateSubstate.NEW_PUZZLE_PACK:
 			DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NEWPUZZLEPACKRELEASED), NewQuizState.NONE, drawUpdate);
 			DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_CONTAINSTHESEPUZZLES), drawUpdate);
-			DoPageLabel(0.5f, 0.36f, 2, QuizData.Theme.TIER_11 + "", drawUpdate);
+			for (int i = 0; i < QuizLanguage.numCategories; i++)
+			{
+				DoPageLabel(0.5f, 0.36f + i * 0.04f, Screen.width * 0.9f, Screen.height * 0.04f, 2, GetThemeName((QuizData.Category)i, (int)QuizData.Theme.TIER_11), drawUpdate);
+			}
 			if (DoPageButton(0.5f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))
 			{
-				NewsAddNewTierReleased();
 				playerdata.lastThemeReleased = QuizData.Theme.TIER_11;
 				playerdata.newsLastTierChecked = QuizData.Theme.TIER_11;
+				NewsAddNewTierReleased();
 				QuizLoadSave.SaveAllUnityPlayerPrefs(0, false);
 				SetAuthenticateDailyPuzzleState();
 			}

@@ -44,6 +44,9 @@ public partial class QuizScript : MonoBehaviour {
 			SetWantedQuizState(NewQuizState.PROFILE_MULTILEVEL);
 		}
 
+		DoNewsMarker(0.88f, 0.445f, 2, GetNewsTitleCount(), drawUpdate);
+		DoNewsMarker(0.88f, 0.70f, 5, QuizAchivements.GetAchievementNewsTotal(), drawUpdate);
+
 		if (QuizProfile.UserSignedIn)
 		{
 			if (DoPageButton(0.5f, 0.87f, Screen.width * 0.8f, Screen.height * 0.05f, fontSize4_smallest, 7, GetText(QuizLanguage.textId.TEXTID_LOGOUT), drawUpdate))
@@ -103,6 +106,7 @@ public partial class QuizScript : MonoBehaviour {
 				ResetNewsTitleGained();
 				SetWantedQuizState(NewQuizState.PROFILE_PAGE);
 			}
+			DoNewsMarker(0.88f, 0.17f + i * 0.06f, i + 1, IsThisTitleInNews(TitlesUnlocked[i]) ? 1 : 0, drawUpdate);
 		}
 	}
 
@@ -117,9 +121,12 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			if (DoPageButton(0.14f + i * 0.24f, 0.15f, Screen.width * 0.22f, Screen.height * 0.05f, fontSize4_smallest, 1, ((BadgeSelected)i).ToString(), drawUpdate))
 			{
+				// The tier left has been seen.
+				ClearBadgeNewsType(badgeviewer);
 				badgeviewer = (BadgeSelected)i;
 				SortOutDisplayBadges();
 			}
+			DoNewsMarker(0.23f + i * 0.24f, 0.15f, 1, GetNewsBadgeCountByType((BadgeSelected)i), drawUpdate);
 		}
 
 		if (badgesGainedShow == null)
@@ -132,8 +139,10 @@ public partial class QuizScript : MonoBehaviour {
 			if (DoPageButton(0.27f + (i % 2) * 0.46f, 0.24f + (i / 2) * 0.07f, Screen.width * 0.44f, Screen.height * 0.05f, fontSize4_smallest, i + 2, badge.ToString(), drawUpdate))
 			{
 				UsePlayerBadge(badge);
+				ResetNewsBadges(true);
 				SetWantedQuizState(NewQuizState.PROFILE_PAGE);
 			}
+			DoNewsMarker(0.47f + (i % 2) * 0.46f, 0.24f + (i / 2) * 0.07f, i + 2, IsThisBagdeInNews(badge) ? 1 : 0, drawUpdate);
 		}
 	}
 
@@ -183,6 +192,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				DoPageLabel(0.83f, posY, Screen.width * 0.3f, Screen.height * 0.05f, i + 1, done + " / " + QuizAchivements.ACHIEVEMENTLEVELMAX, drawUpdate);
 			}
+			DoNewsMarker(0.96f, posY, i + 1, quizAchievementsObject.GetComponent<QuizAchivements>().GetAchievementNewsIndividual(i) ? 1 : 0, drawUpdate);
 		}
 	}
 

@@ -9,6 +9,9 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	private const int XP_PER_LEVEL = 100;
 
+	// Seconds an award popup stays over the page.
+	private const float REWARD_POPUP_TIME = 3f;
+
 	private static int GetLevelUpXp()
 	{
 		return XP_PER_LEVEL * Math.Max(playerdata.level, 1);
@@ -70,6 +73,37 @@ public partial class QuizScript : MonoBehaviour {
 		doCoinsRewardAmount = amount;
 		doCoinsRewardString = rewardString;
 		coinsRewardTimer = 0.0f;
+	}
+
+	/// <summary>
+	/// Draws the coins and achievement popups over the current page while their timers run.
+	/// </summary>
+	private void DoRewardPopups()
+	{
+		if (doCoinsReward)
+		{
+			coinsRewardTimer += Time.deltaTime;
+			doCoinsReward = coinsRewardTimer < REWARD_POPUP_TIME;
+			DoRewardPopup(0.4f, doCoinsRewardString, doCoinsRewardAmount);
+		}
+		if (doAchievementReward)
+		{
+			achievementRewardTimer += Time.deltaTime;
+			doAchievementReward = achievementRewardTimer < REWARD_POPUP_TIME;
+			DoRewardPopup(0.6f, doAchievementRewardString, doAchievementRewardAmount);
+			float size = Screen.width * 0.15f;
+			SetBadgeColour(doAchiveementBadge);
+			GUI.DrawTexture(new Rect(Screen.width * 0.85f - size / 2f, Screen.height * 0.6f - size / 2f, size, size), badgePicsUsed[badgesToBadgePic[(int)doAchiveementBadge]]);
+		}
+	}
+
+	// A bar with the reward string and the coins it gave.
+	private void DoRewardPopup(float posY, string rewardString, int amount)
+	{
+		GUI.color = colourLevel4;
+		GUI.Label(new Rect(Screen.width * 0.05f, Screen.height * (posY - 0.08f), Screen.width * 0.9f, Screen.height * 0.16f), string.Empty, menuQuestionbar11Style);
+		DoPageLabel(0.5f, posY - 0.03f, 0, rewardString, true);
+		DoPageLabel(0.5f, posY + 0.04f, 0, amount + " " + GetText(QuizLanguage.textId.TEXTID_COINS), true);
 	}
 
 	/// <summary>

@@ -25,6 +25,7 @@ public class StoreTests
 		{
 			Assert.Equal("STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS", game.Page());
 			Assert.Contains("coins 140 ", game.output);
+			Assert.True(game.Shown("Ad reward"));
 		}
 	}
 }
