@@ -291,6 +291,7 @@ public partial class QuizScript : MonoBehaviour {
 		{
 			DrawQuizPage(false);
 		}
+		DoRewardPopups();
 		GUI.color = colourNormal;
 	}
 }
