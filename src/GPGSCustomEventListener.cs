@@ -4,7 +4,7 @@ using Prime31;
 
 /// <summary>
 /// Forwards the Play Games sign-in to the game: the profile is marked signed in with the local
-/// player's info, then QuizScript.GPGSLoggedin records it and gives the sign-in reward.
+/// player's info and name, then QuizScript.GPGSLoggedin records it and gives the sign-in reward.
 /// </summary>
 public class GPGSCustomEventListener : MonoBehaviour
 {
@@ -26,6 +26,7 @@ public class GPGSCustomEventListener : MonoBehaviour
 		QuizProfile.UserSignedIn = true;
 		QuizProfile.UserFailedSignedIn = false;
 		QuizProfile.LocalPlayerInfo = PlayGameServices.getLocalPlayerInfo();
+		QuizScript.PlayerDataName = QuizProfile.LocalPlayerInfo.name;
 
 		QuizScript.GPGSLoggedin();
 	}

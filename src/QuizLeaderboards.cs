@@ -107,6 +107,8 @@ public class QuizLeaderboards : MonoBehaviour
 			// getScores has no friends collection, so the friends table shows the world table.
 			levelLeaderboardScoreboardCountSocial = FillLevelLeaderboard(levelLeaderboardsFriends, scores);
 			gotLevelLeaderboards = true;
+			// Answered: the next ask for a board fetches it again.
+			wantLevelLeaderboards = false;
 		}
 	}
 

@@ -97,7 +97,7 @@ public partial class QuizScript : MonoBehaviour {
 		multiLeaderboardCategory = (QuizData.Category) i;
 		ResetNewsMultiLevelGained (multiLeaderboardCategory);
 		// Switching to a different category clears the request flag, so the block below asks for
-		// the new leaderboard. Repeating the same category asks only once.
+		// the new leaderboard. Repeating the same category asks again once the last ask was answered.
 		if(QuizLeaderboards.lastLevelLeaderboard != (QuizLeaderboards.LevelLeaderboard) multiLeaderboardCategory)
 		{
 			QuizLeaderboards.wantLevelLeaderboards = false;

@@ -351,9 +351,9 @@ public partial class QuizScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A finished match gives a point; against a real opponent a win gives two more and a draw one,
-	/// and a win counts for the wins tallies, the achievement, the news and the challenge. The
-	/// reward chest is then set up for the rewards page.
+	/// A finished match gives a point and counts for the challenge; against a real opponent a win
+	/// gives two more and a draw one, and a win counts for the wins tallies, the achievement and the
+	/// news. The reward chest is then set up for the rewards page.
 	/// </summary>
 	private void GiveMultiResult(bool opponentForfeit)
 	{
@@ -379,8 +379,8 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				points += 1;
 			}
-			UpdateChallenge(didIWin, multiHintsUsed > 0);
 		}
+		UpdateChallenge(didIWin, multiHintsUsed > 0);
 		if (!didIWin && GetPlayer1Score() < GetPlayer2Score())
 		{
 			PlayMultiLostMatchSound();

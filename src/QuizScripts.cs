@@ -419,7 +419,7 @@ public partial class QuizScript : MonoBehaviour
 			{
 				QuizLeaderboards.wantLevelLeaderboards = false;
 			}
-			// The leaderboard is requested once per category. Clearing gotLevelLeaderboards marks
+			// The leaderboard is asked for again once answered. Clearing gotLevelLeaderboards marks
 			// any earlier results as not yet received.
 			if (!QuizLeaderboards.wantLevelLeaderboards)
 			{

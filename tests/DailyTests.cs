@@ -21,6 +21,9 @@ public class DailyTests
 			game.Run(ToTheFrontPage + ";" + today + ";" + answers + ";wait 3;tap 240 556;wait 3;tap 240 40;wait 2;" + row + ";show");
 			Assert.Equal("SHOW_DAILY_PUZZLE_HIGHSCORE", game.Page());
 			Assert.Contains("label \"1. Local Player ", game.output);
+			// Play Games keeps the scores, so the rank still shows after a restart.
+			game.Run(ToTheFrontPage + ";" + today + ";show");
+			Assert.Contains("label \"1. Local Player ", game.output);
 		}
 	}
 

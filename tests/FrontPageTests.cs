@@ -25,7 +25,7 @@ public class FrontPageTests
 		using (Game game = new Game().Veteran().Run(ToTheFrontPage + ";" + PlayPuzzleOne + ";tap 394 760;wait 2;show"))
 		{
 			Assert.Equal("NEWS_PAGE", game.Page());
-			Assert.True(game.Shown(" Level 2"));
+			Assert.True(game.Shown("Local Player Level 2"));
 		}
 	}
 

@@ -95,5 +95,6 @@ public class Game : IDisposable
 	public void Dispose()
 	{
 		File.Delete(prefs);
+		File.Delete(Path.ChangeExtension(prefs, ".scores"));
 	}
 }

@@ -1,8 +1,10 @@
 // Stands in for the Prime31 Play Games plug-in: one local player signs in when asked, and the best
-// score submitted to each leaderboard while signed in is kept in memory and read back by getScores.
+// score submitted to each leaderboard while signed in is kept, as the service keeps it across starts,
+// in a file beside the PlayerPrefs file, and read back by getScores.
 // Only the local player plays on this machine, so a table holds that player's row once a score was
 // submitted.
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 namespace Prime31
@@ -21,8 +23,10 @@ namespace Prime31
 
 		internal static bool signedIn = false;
 
-		// Best score per leaderboard id.
-		private static readonly Dictionary<string, long> submittedScores = new Dictionary<string, long>();
+		// Best score per leaderboard id; the file holds one "id<tab>score" line per new best, the last
+		// line of an id its best.
+		private static readonly string scoresFile = Path.ChangeExtension(PlayerPrefs.FilePath, ".scores");
+		private static readonly Dictionary<string, long> submittedScores = ReadScores();
 
 		public static void enableDebugLog(bool shouldEnable)
 		{
@@ -58,7 +62,7 @@ namespace Prime31
 
 		public static GPGPlayerInfo getLocalPlayerInfo()
 		{
-			return signedIn ? new GPGPlayerInfo() : null;
+			return signedIn ? new GPGPlayerInfo { name = LOCAL_PLAYER_NAME } : null;
 		}
 
 		public static void signOut()
@@ -77,7 +81,22 @@ namespace Prime31
 			if (!submittedScores.TryGetValue(leaderboardId, out best) || score > best)
 			{
 				submittedScores[leaderboardId] = score;
+				File.AppendAllText(scoresFile, leaderboardId + "\t" + score + "\n");
 			}
+		}
+
+		private static Dictionary<string, long> ReadScores()
+		{
+			Dictionary<string, long> scores = new Dictionary<string, long>();
+			if (File.Exists(scoresFile))
+			{
+				foreach (string line in File.ReadAllLines(scoresFile))
+				{
+					string[] parts = line.Split('\t');
+					scores[parts[0]] = long.Parse(parts[1]);
+				}
+			}
+			return scores;
 		}
 
 		/// <summary>
