@@ -117,5 +117,6 @@ public class Game : IDisposable
 	public void Dispose()
 	{
 		File.Delete(prefs);
+		File.Delete(Path.ChangeExtension(prefs, ".scores"));
 	}
 }
