@@ -363,7 +363,8 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_DAILYLOGINBONUS), NewQuizState.NONE, drawUpdate);
 				DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_TODAYSREWARD), drawUpdate);
-				DoPageLabel(0.5f, 0.36f, 2, GetText(QuizLanguage.textId.TEXTID_EARNCOINSCOMEBACK), drawUpdate);
+				DoPageLabel(0.5f, 0.36f, 2, DAILY_REWARD_COINS + " " + GetText(QuizLanguage.textId.TEXTID_COINS), drawUpdate);
+				DoPageLabel(0.5f, 0.42f, 2, GetText(QuizLanguage.textId.TEXTID_EARNCOINSCOMEBACK), drawUpdate);
 			}
 			else
 			{
@@ -381,6 +382,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				if (currentAuthenticateState == authenticateSubstate.DAILY_REWARD)
 				{
+					GivePlayerCoins(DAILY_REWARD_COINS, GetText(QuizLanguage.textId.TEXTID_GIVEPLAYERCOINS_DAILYBONUS));
 					System.DateTime today = System.DateTime.Today;
 					playerdata.lastDailyRewardDay = today.Day;
 					playerdata.lastDailyRewardMonth = today.Month;

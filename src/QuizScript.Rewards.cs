@@ -12,6 +12,9 @@ public partial class QuizScript : MonoBehaviour {
 	// Seconds an award popup stays over the page.
 	private const float REWARD_POPUP_TIME = 3f;
 
+	// Coins of the daily login bonus: the reward chest's COINS_10.
+	private const int DAILY_REWARD_COINS = 10;
+
 	private static int GetLevelUpXp()
 	{
 		return XP_PER_LEVEL * Math.Max(playerdata.level, 1);

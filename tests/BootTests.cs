@@ -36,7 +36,7 @@ public class BootTests
 			// A bought hint and two answers of US States I, then the app is paused and killed.
 			game.Kill(PuzzleTests.ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;tap 182 512;wait 1;tap 297 616;wait 1;tap 297 512;wait 1;tap 412 616;wait 1;pause");
 			game.Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 240;wait 2;tap 240 132;wait 2;tap 240 128;wait 2;show");
-			Assert.Contains("coins 20 ", game.Shows()[0][1]);
+			Assert.Contains("coins 30 ", game.Shows()[0][1]);
 			Assert.True(game.Shown("28%"));
 		}
 	}

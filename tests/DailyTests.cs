@@ -37,4 +37,18 @@ public class DailyTests
 			Assert.Contains("Vungle", game.output);
 		}
 	}
+
+	[Fact]
+	public void LoginBonusIsPaidOnceADay()
+	{
+		using (Game game = new Game().Veteran().Run("wait 15;tap 240 640;wait 2;tap 240 640;wait 2;show;tap 240 640;wait 1;show"))
+		{
+			Assert.True(game.Shown("10 Coins", 0));
+			Assert.Contains("coins 110 ", game.Shows()[1][1]);
+			Assert.True(game.Shown("Daily bonus"));
+			game.Run("wait 15;tap 240 640;wait 2;show;tap 240 640;wait 2;show");
+			Assert.True(game.Shown("Come back tomorrow for another reward", 0));
+			Assert.Contains("coins 110 ", game.Shows()[1][1]);
+		}
+	}
 }

@@ -20,7 +20,7 @@ public class ProfileTests
 			Assert.True(game.Shown("BADGE_CAT1_TIER1", 0));
 			Assert.Equal("PROFILE_ACHIEVEMENTS", game.Page());
 			Assert.True(game.Shown("Achieved Badges earned (1)\\nNew badge gained"));
-			Assert.Contains("coins 150 ", game.output);
+			Assert.Contains("coins 160 ", game.output);
 		}
 	}
 

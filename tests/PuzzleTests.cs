@@ -13,9 +13,9 @@ public class PuzzleTests
 			Assert.Equal("PLAY_DOPUZZLE", game.Page(0));
 			Assert.True(game.Shown("er6", 0));
 			Assert.True(game.Shown("er6", 1));
-			Assert.Contains("coins 110 xp 100 level 2", game.Shows()[2][1]);
-			Assert.Contains("coins 120 ", game.Shows()[3][1]);
-			Assert.Contains("coins 220 ", game.Shows()[4][1]);
+			Assert.Contains("coins 120 xp 100 level 2", game.Shows()[2][1]);
+			Assert.Contains("coins 130 ", game.Shows()[3][1]);
+			Assert.Contains("coins 230 ", game.Shows()[4][1]);
 			Assert.Contains("log EtceteraAndroid: share", game.output);
 			// The tweet carries the theme's own hashtag.
 			Assert.Contains("log TwitterCombo: posted I'm an expert on US States - are you? #usa ", game.output);
@@ -27,11 +27,11 @@ public class PuzzleTests
 	{
 		using (Game game = new Game().Veteran().Run(ToPuzzleOne + ";tap 240 144;wait 1;tap 240 304;wait 1;show;tap 240 184;wait 1;tap 240 304;wait 1;show;tap 240 40;wait 1;tap 240 224;wait 1;tap 240 400;wait 3;show"))
 		{
-			Assert.Contains("coins 20 ", game.Shows()[0][1]);
+			Assert.Contains("coins 30 ", game.Shows()[0][1]);
 			Assert.True(game.Shown("No Hints Left", 1));
-			Assert.Contains("coins 20 ", game.Shows()[1][1]);
+			Assert.Contains("coins 30 ", game.Shows()[1][1]);
 			Assert.Equal(2, game.output.Split("log AudioSource.Play audioGetAHint").Length - 1);
-			Assert.Contains("coins 20 ", game.Shows()[2][1]);
+			Assert.Contains("coins 30 ", game.Shows()[2][1]);
 		}
 	}
 }

@@ -12,9 +12,9 @@ public class StoreTests
 			Assert.Equal("PURCHASE", game.Page(0));
 			Assert.Contains("not paid", game.output);
 			Assert.Equal("STORE_COINS", game.Page(1));
-			Assert.Contains("coins 100 ", game.Shows()[1][1]);
+			Assert.Contains("coins 110 ", game.Shows()[1][1]);
 			Assert.True(game.Shown("Success!"));
-			Assert.Contains("coins 100 ", game.Shows()[2][1]);
+			Assert.Contains("coins 110 ", game.Shows()[2][1]);
 		}
 	}
 
@@ -25,7 +25,7 @@ public class StoreTests
 		{
 			Assert.Contains("purchase of extra_daily not paid", game.output);
 			Assert.Equal("UNLOCK_DAILY_PUZZLE", game.Page(0));
-			Assert.Contains("coins 100 ", game.Shows()[0][1]);
+			Assert.Contains("coins 110 ", game.Shows()[0][1]);
 			Assert.Equal("PURCHASE", game.Page(1));
 			Assert.Contains("purchase of coins1000 not paid", game.output);
 		}
@@ -37,7 +37,7 @@ public class StoreTests
 		using (Game game = new Game().Veteran().Run(ToTheStore + ";tap 240 472;wait 2;tap 240 200;wait 2.5;show"))
 		{
 			Assert.Equal("STORE_FREE_WATCH_VIDEO_FOR_COINS_SUCCESS", game.Page());
-			Assert.Contains("coins 140 ", game.output);
+			Assert.Contains("coins 150 ", game.output);
 			Assert.True(game.Shown("Ad reward"));
 		}
 	}
@@ -55,7 +55,7 @@ public class PaidStoreTests
 			run.Call("Prime31.GoogleIAB", "payNextPurchaseForTest");
 			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 3;tap 86 760;wait 2;tap 240 160;wait 2;tap 240 272;wait 3;show");
 			Assert.Equal("STORE_COINS", game.Page());
-			Assert.Contains("coins 900 ", game.output);
+			Assert.Contains("coins 910 ", game.output);
 		}
 	}
 
@@ -67,8 +67,8 @@ public class PaidStoreTests
 		{
 			run.Call("TapjoyUnity.Tapjoy", "EarnCurrencyForTest", 50);
 			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 30;show;wait 30;show");
-			Assert.Contains("coins 150 ", game.Shows()[0][1]);
-			Assert.Contains("coins 150 ", game.Shows()[1][1]);
+			Assert.Contains("coins 160 ", game.Shows()[0][1]);
+			Assert.Contains("coins 160 ", game.Shows()[1][1]);
 		}
 	}
 }
