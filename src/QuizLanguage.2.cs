@@ -482,10 +482,8 @@ public partial class QuizLanguage : MonoBehaviour {
 		localisedTextArray[749,ES_ID]="Today's reward sp";
 		localisedTextArray[750,EN_ID]="Come back tomorrow for another reward";
 		localisedTextArray[750,ES_ID]="Come back tomorrow for another reward sp";
-		// Row 681 was set earlier to "Not signed in". This later write replaces it, so the
-		// upper-case text is the one shown.
-		localisedTextArray[681,EN_ID]="NOT SIGNED IN";
-		localisedTextArray[681,ES_ID]="NOT SIGNED IN sp";
+		localisedTextArray[751,EN_ID]="NOT SIGNED IN";
+		localisedTextArray[751,ES_ID]="NOT SIGNED IN sp";
 		localisedTextArray[752,EN_ID]="Sign in to get your daily reward";
 		localisedTextArray[752,ES_ID]="Sign in to get your daily reward sp";
 		localisedTextArray[753,EN_ID]="Badge";

@@ -283,7 +283,7 @@ public partial class QuizScript : MonoBehaviour {
 			DoPageLabel(0.5f, 0.4f, 3, GetText(QuizLanguage.textId.TEXTID_SIGNUPLATERFOR), drawUpdate);
 			break;
 		case NewQuizState.NEVER_CONNECTED:
-			string heading = GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDIN);
+			string heading = GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDINCAPS);
 			switch (authenticateFailWhy)
 			{
 			case authenticateFailReason.NO_INTERNET:
@@ -349,7 +349,7 @@ public partial class QuizScript : MonoBehaviour {
 			}
 			else
 			{
-				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDIN), NewQuizState.NONE, drawUpdate);
+				DrawHeadingAndBackButton(GetText(QuizLanguage.textId.TEXTID_NOTSIGNEDINCAPS), NewQuizState.NONE, drawUpdate);
 				DoPageLabel(0.5f, 0.3f, 2, GetText(QuizLanguage.textId.TEXTID_SIGNINFORDAILYPUZZLES), drawUpdate);
 			}
 			if (DoPageButton(0.5f, 0.8f, 1, GetText(QuizLanguage.textId.TEXTID_PLAY), drawUpdate))

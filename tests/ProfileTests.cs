@@ -31,7 +31,7 @@ public class ProfileTests
 		{
 			File.AppendAllText(game.prefs, "i\tbadgeTokens\t1\ni\tpuzzle0_0_0_0\t4095\ni\tpuzzle0_0_0_1\t4095\ni\tpuzzle0_0_0_2\t4095\ni\tpuzzle0_0_0_3\t4095\ni\tpuzzle0_0_0_4\t4095\n");
 			game.Run(ToTheFrontPage + ";tap 187 760;wait 2;tap 240 660;wait 3;tap 240 40;wait 2;tap 240 40;wait 2;tap 240 528;wait 3;tap 240 356;wait 2;tap 240 184;wait 2;tap 240 424;wait 2;tap 130 192;wait 2;tap 240 492;wait 2;tap 130 172;wait 2;tap 240 696;wait 1;show");
-			Assert.True(game.Shown("NOT SIGNED IN"));
+			Assert.True(game.Shown("Not signed in"));
 			game.Run("wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 528;wait 3;show");
 			Assert.Equal("PROFILE_PAGE", game.Page());
 			Assert.Contains("Country FRANCE_03", game.output);
