@@ -272,6 +272,8 @@ public partial class QuizLanguage : MonoBehaviour {
 				break;
 		}
 
+		style.padding.top = (int)top;
+
 		// Integer arithmetic: multiplying before dividing keeps precision, e.g. padding 10 at
 		// width 720 with a setup width of 480 gives 7200 / 480 = 15.
 		style.padding.left = ((initial.padding.left*Screen.width)/fontSetupWidth);
