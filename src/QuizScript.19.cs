@@ -421,9 +421,9 @@ public partial class QuizScript : MonoBehaviour
 				UnlockNormalPuzzle(category, (QuizData.Theme)theme, i);
 			}
 			QuizData.PuzzleUnLocked[(int)QuizLanguage.languageUsed][(int)category][theme][i] = true;
-			// The save uses currentCategory and not the category argument, so the two only match
-			// when the theme being unlocked is in the current category.
-			QuizLoadSave.SaveAnswerComplete((int)QuizLanguage.languageUsed, (int)currentCategory, theme, i);
+			// The save uses the category argument, so themes outside the current category are
+			// saved under their own category.
+			QuizLoadSave.SaveAnswerComplete((int)QuizLanguage.languageUsed, (int)category, theme, i);
 		}
 		// Coins are taken after the unlock flags are set and saved.
 		RemovePlayerCoins(cost, "Unlocked puzzles");
