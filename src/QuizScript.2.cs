@@ -54,7 +54,7 @@ public partial class QuizScript : MonoBehaviour {
 
 		public Texture2D[] countryPics = new Texture2D[30];
 
-		Camera particlecamera = new Camera();
+		Camera particlecamera;
 
 
 
