@@ -18,9 +18,10 @@ public partial class QuizScript : MonoBehaviour
 		float buttonPosOffset = Screen.height * 0.08f;
 
 		// Arms the Twitter post only while no capture is pending, so a capture in progress is not
-		// asked for a second time.
-		if (!QuizTwitter.wantCaptureScreenShot)
+		// asked for a second time; initiateSingleImageCapture is cleared so it is armed once per share screen.
+		if (!QuizTwitter.wantCaptureScreenShot && !wantposttwitterimage && initiateSingleImageCapture)
 		{
+			initiateSingleImageCapture = false;
 			wantposttwitterimage = true;
 		}
 		
