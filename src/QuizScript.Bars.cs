@@ -41,14 +41,14 @@ public partial class QuizScript : MonoBehaviour {
 
 		// Tokens Pic
 		GUI.color = colourLevel4;
-		GUI.DrawTexture (new Rect (Screen.width * pageTransitionTime - buttonheight3_bar / 2f + offsetsPosX[8], Screen.height * 0.905f - buttonheight3_bar / 2f,buttonheight3_bar,buttonheight3_bar), uiPics[8]);
+		GUI.DrawTexture (new Rect (Screen.width * 0.15f - buttonheight3_bar / 2f + offsetsPosX[8], Screen.height * 0.905f - buttonheight3_bar / 2f,buttonheight3_bar,buttonheight3_bar), uiPics[8]);
 		// Tokens Text inside Pic
 		GUI.color = colourNormal;
 		questionButtonInvisStyle.fontSize = fontSize2;
 
 		questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 		FadeText(8);
-		GUI.Label (new Rect (Screen.width * pageTransitionTime - buttonheight3_bar / 2f + offsetsPosX[8], Screen.height * 0.905f - buttonheight3_bar / 2f, buttonheight3_bar, buttonheight3_bar), playerdata.badgeTokens + "", questionButtonInvisStyle);
+		GUI.Label (new Rect (Screen.width * 0.15f - buttonheight3_bar / 2f + offsetsPosX[8], Screen.height * 0.905f - buttonheight3_bar / 2f, buttonheight3_bar, buttonheight3_bar), playerdata.badgeTokens + "", questionButtonInvisStyle);
 
 
 		questionButtonInvisStyle.fontSize = fontSize3;
@@ -180,7 +180,7 @@ public partial class QuizScript : MonoBehaviour {
 			{
 				questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
 			}
-			float buttonwidth1 = Screen.width * pageTransitionTime;
+			float buttonwidth1 = Screen.width * 0.15f;
 			GUI.color = colourNormal;
 			FadeText (0);
 			if (padding)

@@ -52,9 +52,7 @@ public partial class QuizScript : MonoBehaviour
 		GUI.Label (new Rect (Screen.width * 0.37f - wantedWidth1/2, Screen.height * 0.86f - wantedHeight1/2- buttonPosOffset, wantedWidth1, wantedHeight1), uiPics [12]);
 
 
-        // The height of this label scales with pageTransitionTime rather than a fixed fraction, so
-        // a change to that field also changes this image.
-        float wantedWidth2 = Screen.width * 0.47f * 1.25f; float wantedHeight2 = Screen.height * pageTransitionTime * 1.25f;
+        float wantedWidth2 = Screen.width * 0.47f * 1.25f; float wantedHeight2 = Screen.height * 0.15f * 1.25f;
 		GUI.Label (new Rect (Screen.width * 0.83f - wantedWidth2/2, Screen.height * 0.86f - wantedHeight2/2- buttonPosOffset, wantedWidth2, wantedHeight2), uiPics [13]);
 	}
 	
@@ -95,7 +93,7 @@ public partial class QuizScript : MonoBehaviour
     		GUI.Label (new Rect (Screen.width * 0.22f - sizex/2, Screen.height * 0.35f-sizex/2, sizex, sizex), uiPics [39]);
 
 			GUI.color = colourNormal;
-    		float sizex2 = Screen.width * 0.5f; float sizey2 = Screen.height * pageTransitionTime;
+    		float sizex2 = Screen.width * 0.5f; float sizey2 = Screen.height * 0.15f;
 			GUI.color = colourNormal;
 			GUI.Label (new Rect (Screen.width * 0.32f - sizex2/2, Screen.height * 0.6f - sizey2/2, sizex2, sizey2), uiPics [12]);
 			GUI.Label (new Rect (Screen.width * 0.32f - sizex2/2, Screen.height * 0.75f - sizey2/2, sizex2, sizey2), uiPics [13]);

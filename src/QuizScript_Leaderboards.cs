@@ -98,7 +98,7 @@ public partial class QuizScript : MonoBehaviour {																/// Class handl
 				// draws at num 3 or 4.
 				if((thisIsPlayer && num <= maxDisplay) || (reachedTheLastInLB && num <= maxDisplay) 
 					|| (!reachedTheLastInLB && !thisIsPlayer && num < (maxDisplay - 1)) || i == 0){
-					GUI.Label(new Rect(Screen.width * pageTransitionTime - leadguiLengthSmall / 2 + offsetsPosX[i+1], 
+					GUI.Label(new Rect(Screen.width * 0.15f - leadguiLengthSmall / 2 + offsetsPosX[i+1], 
 						leadguiHeight3 + leadguiHeight2 * num - leadguiHeight / 2 + offset, 
 						leadguiLengthSmall, leadguiHeight), "", menuQuestionbar11Style);
 					
@@ -120,7 +120,7 @@ public partial class QuizScript : MonoBehaviour {																/// Class handl
 				// Fade index is offset by one so the header matches the slot numbering used by the
 				// rows (i + 1).
 				FadeText(num + 1);
-				GUI.Label(new Rect(Screen.width * pageTransitionTime - leadguiLengthSmall / 2 + offsetsPosX[i+1], 
+				GUI.Label(new Rect(Screen.width * 0.15f - leadguiLengthSmall / 2 + offsetsPosX[i+1], 
 					leadguiHeight3 + leadguiHeight2 * num - leadguiHeight / 2 + offset, 
 					leadguiLengthSmall, leadguiHeight), QuizLanguage.localisedTextArray[686, 
 					(int)QuizLanguage.languageUsed], questionButtonInvisStyle);
@@ -150,7 +150,7 @@ public partial class QuizScript : MonoBehaviour {																/// Class handl
 						FadeText(i + 1, true);
 						questionButtonInvisStyle.fontSize = fontSize4_smallest;
 					
-						GUI.Label(new Rect(Screen.width * pageTransitionTime - leadguiLengthSmall / 2 + 
+						GUI.Label(new Rect(Screen.width * 0.15f - leadguiLengthSmall / 2 + 
 							offsetsPosX[i+1], leadguiHeight3 + leadguiHeight2 * num - leadguiHeight / 2 + offset, 
 							leadguiLengthSmall, leadguiHeight), "" + QuizLeaderboards.levelLeaderboardsFriends[i-1].rank, 
 							questionButtonInvisStyle);
@@ -197,7 +197,7 @@ public partial class QuizScript : MonoBehaviour {																/// Class handl
 						FadeText(i + 1, true);
 						questionButtonInvisStyle.fontSize = fontSize4_smallest;
 						
-						GUI.Label(new Rect(Screen.width * pageTransitionTime - leadguiLengthSmall / 2 + 
+						GUI.Label(new Rect(Screen.width * 0.15f - leadguiLengthSmall / 2 + 
 							offsetsPosX[i+1], leadguiHeight3 + leadguiHeight2 * num - leadguiHeight / 2 + offset, 
 							leadguiLengthSmall, leadguiHeight), "" + 
 							QuizLeaderboards.levelLeaderboardsWorld[i-1].rank, 
