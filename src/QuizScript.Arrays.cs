@@ -11,14 +11,14 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	static QuizScript()
 	{
-		// The puzzle board: SetupPuzzle clears, fills and shuffles TWEETCHANCEPERCENTAGE (20)
-		// letter pieces, and every puzzle has ten answers.
-		lettersSplits = new string[TWEETCHANCEPERCENTAGE];
-		lettersSelected = new bool[TWEETCHANCEPERCENTAGE];
-		lettersSelectedTimer = new float[TWEETCHANCEPERCENTAGE];
-		lettersHintHighlight = new bool[TWEETCHANCEPERCENTAGE];
-		templettersSplits = new string[TWEETCHANCEPERCENTAGE];
-		templettersSelected = new bool[TWEETCHANCEPERCENTAGE];
+		// The puzzle board: SetupPuzzle clears, fills and shuffles 20 letter pieces, and every
+		// puzzle has ten answers.
+		lettersSplits = new string[20];
+		lettersSelected = new bool[20];
+		lettersSelectedTimer = new float[20];
+		lettersHintHighlight = new bool[20];
+		templettersSplits = new string[20];
+		templettersSelected = new bool[20];
 		wordAnswerWithSpaces = new string[QuizLanguage.numQuestionsPerPuzzle];
 		wordAnswerNoSpaces = new string[QuizLanguage.numQuestionsPerPuzzle];
 		questions = new int[QuizLanguage.numQuestionsPerPuzzle];

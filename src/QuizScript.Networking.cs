@@ -65,10 +65,10 @@ public partial class QuizScript : MonoBehaviour
 					bool hasText = lang < QuizLanguage.normalQuestionlocalisedTextArray.GetLength(1);
 					// Rows as GeneratePuzzleFromRandomSeed reads them: five puzzles of ten
 					// answers, each ten rows after its question.
-					int zeroTheme = theme * 100 + cat * 100 * TWEETCHANCEPERCENTAGE;
+					int zeroTheme = theme * 100 + cat * 100 * QuizLanguage.numTiers;
 					for (int pick = 0; pick < DO_REWARD_CHEST_NOAD_CHANCE && hasText; pick++)
 					{
-						int row = zeroTheme + pick % 10 + 10 + (pick / 10) * TWEETCHANCEPERCENTAGE;
+						int row = zeroTheme + pick % 10 + 10 + (pick / 10) * 20;
 						if (row >= QuizLanguage.normalQuestionlocalisedTextArray.GetLength(0) || string.IsNullOrEmpty(QuizLanguage.normalQuestionlocalisedTextArray[row, lang]))
 						{
 							hasText = false;

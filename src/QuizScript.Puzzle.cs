@@ -32,7 +32,7 @@ public partial class QuizScript : MonoBehaviour
 		int zeroTheme = 0;
 
 		maxi = 100;
-		maxj = maxi * TWEETCHANCEPERCENTAGE;
+		maxj = maxi * QuizLanguage.numTiers;
 
 		zeroTheme = 0 + ((int)theme * maxi) + ((int)cat * maxj);
 
@@ -45,7 +45,7 @@ public partial class QuizScript : MonoBehaviour
 		while( wordAdded < 10) {
 		
 			// The pick is split into a block (tens) and a slot (units). Each block spans
-			// TWEETCHANCEPERCENTAGE rows, with questions at slot and answers at slot+10. For
+			// 20 rows, with questions at slot and answers at slot+10. For
 			// example, 23 gives block 2, slot 3.
 			int getQuestion = UnityEngine.Random.Range(0, DO_REWARD_CHEST_NOAD_CHANCE); // this must be the same as should get reward
 			int questionSected = getQuestion / 10;
@@ -53,8 +53,8 @@ public partial class QuizScript : MonoBehaviour
 
 			if ( !addedAlready[getQuestion] == true )
 			{
-				immediatePuzzleQuestion[wordAdded] = QuizLanguage.normalQuestionlocalisedTextArray[zeroTheme + questionPlusSelected + questionSected * TWEETCHANCEPERCENTAGE, (int)languageToUse];
-				immediatePuzzleAnswer[wordAdded] = QuizLanguage.normalQuestionlocalisedTextArray[zeroTheme + questionPlusSelected + 10 + questionSected * TWEETCHANCEPERCENTAGE, (int)languageToUse];
+				immediatePuzzleQuestion[wordAdded] = QuizLanguage.normalQuestionlocalisedTextArray[zeroTheme + questionPlusSelected + questionSected * 20, (int)languageToUse];
+				immediatePuzzleAnswer[wordAdded] = QuizLanguage.normalQuestionlocalisedTextArray[zeroTheme + questionPlusSelected + 10 + questionSected * 20, (int)languageToUse];
 
 				wordAdded++;
 				addedAlready[getQuestion] = true;
@@ -92,7 +92,7 @@ public partial class QuizScript : MonoBehaviour
 
 		}
 
-		for( int i =0; i < TWEETCHANCEPERCENTAGE; i++)
+		for( int i =0; i < 20; i++)
 		{
 
 			lettersSplits[i] = string.Empty;
@@ -141,20 +141,20 @@ public partial class QuizScript : MonoBehaviour
 			{
 
 				maxi = 100;
-				maxj = maxi * TWEETCHANCEPERCENTAGE;
+				maxj = maxi * QuizLanguage.numTiers;
 
 				zeroTheme = 0 + ((int)currentTheme * maxi) + ((int)currentCategory * maxj);
 
-				// Row layout: 100 rows per theme and 100*TWEETCHANCEPERCENTAGE per category. Each
-				// puzzle takes TWEETCHANCEPERCENTAGE rows, with questions first and answers half a
+				// Row layout: 100 rows per theme and 100*numTiers per category. Each
+				// puzzle takes 20 rows, with questions first and answers half a
 				// block later.
-				puzzleIndex = zeroTheme + ( currentPuzzle * TWEETCHANCEPERCENTAGE );
+				puzzleIndex = zeroTheme + ( currentPuzzle * 20 );
 
 
 			}
 			else
 			{
-				puzzleIndex = 0 + ( activeDailyPuzzle * TWEETCHANCEPERCENTAGE );
+				puzzleIndex = 0 + ( activeDailyPuzzle * 20 );
 			}
 
 		} 
@@ -163,10 +163,10 @@ public partial class QuizScript : MonoBehaviour
 			// multiplayer puzzle setup
 
 			maxi = 100;
-			maxj = maxi * TWEETCHANCEPERCENTAGE;
+			maxj = maxi * QuizLanguage.numTiers;
 			
 			zeroTheme = 0 + ((int)currentTheme * maxi) + ((int)currentCategory * maxj);
-			puzzleIndex = zeroTheme + ( currentPuzzle * TWEETCHANCEPERCENTAGE );
+			puzzleIndex = zeroTheme + ( currentPuzzle * 20 );
 		}
 			DebugPrint( "A2 ", debugprintType.MULTIPLAYER );
 
@@ -195,7 +195,7 @@ public partial class QuizScript : MonoBehaviour
 							questionUsed[j] = QuizLanguage.normalQuestionlocalisedTextArray[puzzleIndex + i, (int)QuizLanguage.languageUsed];
 							j++;
 							
-							wordAnswerWithSpaces[i] = QuizLanguage.normalQuestionlocalisedTextArray[puzzleIndex + i + TWEETCHANCEPERCENTAGE/2, (int)QuizLanguage.languageUsed];
+							wordAnswerWithSpaces[i] = QuizLanguage.normalQuestionlocalisedTextArray[puzzleIndex + i + 10, (int)QuizLanguage.languageUsed];
 
 							
 						}
@@ -204,7 +204,7 @@ public partial class QuizScript : MonoBehaviour
 							questionUsed[j] = QuizLanguage.dailyQuestionlocalisedTextArray[puzzleIndex + i, (int)QuizLanguage.languageUsed];
 							j++;
 							
-							wordAnswerWithSpaces[i] = QuizLanguage.dailyQuestionlocalisedTextArray[puzzleIndex + i + TWEETCHANCEPERCENTAGE/2, (int)QuizLanguage.languageUsed];
+							wordAnswerWithSpaces[i] = QuizLanguage.dailyQuestionlocalisedTextArray[puzzleIndex + i + 10, (int)QuizLanguage.languageUsed];
 							
 						}
 						
@@ -323,7 +323,7 @@ public partial class QuizScript : MonoBehaviour
 							if ( immediatePuzzleAnswerSplit[ i, k] != 0  )
 							{
 								DebugPrint ( "immediatePuzzleAnswerSplit 1", debugprintType.MULTIPLAYER );
-								if( splitIndex >= TWEETCHANCEPERCENTAGE)
+								if( splitIndex >= 20)
 								{
 									DebugPrint ( "Current split index >= 20", debugprintType.MULTIPLAYER );
 								}
@@ -381,17 +381,17 @@ public partial class QuizScript : MonoBehaviour
 			}
 		}
 
-		// Draws random slots until TWEETCHANCEPERCENTAGE fragments are placed. It stops after 1000
+		// Draws random slots until 20 fragments are placed. It stops after 1000
 		// draws, so with fewer fragments the loop ends through the cap and the remaining slots
 		// stay as they were cleared.
-		for (int i = 0, j2 = 0; i < TWEETCHANCEPERCENTAGE; j2++)
+		for (int i = 0, j2 = 0; i < 20; j2++)
 		{
 
 			if( j2 >= 1000)
 			{
 				break;
 			}
-			int ir = UnityEngine.Random.Range(0, TWEETCHANCEPERCENTAGE);
+			int ir = UnityEngine.Random.Range(0, 20);
 			if (templettersSplits[ir] != string.Empty)
 			{
 				lettersSplits[i] = templettersSplits[ir];
@@ -812,7 +812,7 @@ public partial class QuizScript : MonoBehaviour
 				
 				hintDone++;
 				
-				for (int k = 0; k < TWEETCHANCEPERCENTAGE && tempSplitString.Length != 0; k++)
+				for (int k = 0; k < 20 && tempSplitString.Length != 0; k++)
 				{
 					
 					

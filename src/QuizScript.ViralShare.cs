@@ -145,13 +145,13 @@ public partial class QuizScript : MonoBehaviour
         if (!(doingDailyPuzzles))
         {
             // This gives the same text index that the native share uses for a category; for
-            // example, category 2 and theme 3 give 11 + 2*TWEETCHANCEPERCENTAGE + 3. The result is
+            // example, category 2 and theme 3 give 11 + 2*numTiers + 3. The result is
             // not read again in this method.
-            currentCategoryStatusCount = 11 + (int)(currentCategory) * TWEETCHANCEPERCENTAGE + (int)currentTheme;
+            currentCategoryStatusCount = 11 + (int)(currentCategory) * QuizLanguage.numTiers + (int)currentTheme;
         }
         else
         {
-            currentCategoryStatusCount = activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+            currentCategoryStatusCount = activeDailyPuzzle * 20;
         }
 		
 		// If both operands are integers, this division truncates before the conversion to float.
@@ -297,11 +297,11 @@ public partial class QuizScript : MonoBehaviour
 		
         if (!(doingDailyPuzzles))
         {
-            currentCategoryStatusCount = 11 + (int)(currentCategory) * TWEETCHANCEPERCENTAGE + (int)currentTheme;
+            currentCategoryStatusCount = 11 + (int)(currentCategory) * QuizLanguage.numTiers + (int)currentTheme;
         }
         else
         {
-            currentCategoryStatusCount = activeDailyPuzzle * TWEETCHANCEPERCENTAGE;
+            currentCategoryStatusCount = activeDailyPuzzle * 20;
         }
 		
 		float xScale = xSize / PARTICLE_WIDTH;
@@ -391,7 +391,7 @@ public partial class QuizScript : MonoBehaviour
     				EtceteraAndroid.shareWithNativeShareIntent("iPhone " + ViralAddress_AskForHelp_TwitteriOS + "\nAndroid " + ViralAddress_AskForHelp_TwitterAndroid, "Know " + QuizLanguage.localisedTextArray[baseTextId,(int)QuizLanguage.languageUsed] + " ? - Help me figure out this word!", "Sharing a screenshot and text...", path );
                 }
                 else {
-                    int baseTextId = 11 + (int)(currentCategory) * TWEETCHANCEPERCENTAGE + (int)currentTheme;
+                    int baseTextId = 11 + (int)(currentCategory) * QuizLanguage.numTiers + (int)currentTheme;
     				EtceteraAndroid.shareWithNativeShareIntent("iPhone " + ViralAddress_AskForHelp_TwitteriOS + "\nAndroid " + ViralAddress_AskForHelp_TwitterAndroid, "Know check " + QuizLanguage.localisedTextArray[baseTextId,(int)QuizLanguage.languageUsed] + " ? - Help me figure out this word!", "Sharing a screenshot and text...", path );
                 }
 			}));
@@ -427,7 +427,7 @@ public partial class QuizScript : MonoBehaviour
     				EtceteraAndroid.shareWithNativeShareIntent("TriviaCraft - download and play\niOS " + ViralAddress_Finishpuzzle_Link_TwitteriOS + "\nAndroid " + ViralAddress_Finishpuzzle_Link_TwitterAndroid, "I just completed " + QuizLanguage.localisedTextArray[baseTextId,(int)QuizLanguage.languageUsed] + " - can you beat my time " + timeString, "Sharing a screenshot and text...", path );
 				}));
 			}else{
-				int baseTextId = 11 + (int)(currentCategory) * TWEETCHANCEPERCENTAGE + (int)currentTheme;
+				int baseTextId = 11 + (int)(currentCategory) * QuizLanguage.numTiers + (int)currentTheme;
 				StartCoroutine(saveScreenshotToSDCard( path => {
     				EtceteraAndroid.shareWithNativeShareIntent("TriviaCraft - download and play\niOS " + ViralAddress_Finishpuzzle_Link_TwitteriOS + "\nAndroid " + ViralAddress_Finishpuzzle_Link_TwitterAndroid, "I'm an expert on " + QuizLanguage.localisedTextArray[baseTextId,(int)QuizLanguage.languageUsed] + " - are you?", "Sharing a screenshot and text...", path );
 				}));

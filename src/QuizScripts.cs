@@ -64,8 +64,8 @@ public partial class QuizScript : MonoBehaviour
 		ResetHintTimer();
 
 		// Row in the localised text table for the theme name: 11, plus the category times
-		// TWEETCHANCEPERCENTAGE, plus the theme. Column 0 of that row is what is sent as "Theme".
-		int themeForFlurry = 11 + ((int)currentCategory * TWEETCHANCEPERCENTAGE) + (int)currentTheme;
+		// numTiers, plus the theme. Column 0 of that row is what is sent as "Theme".
+		int themeForFlurry = 11 + ((int)currentCategory * QuizLanguage.numTiers) + (int)currentTheme;
 
 		// Analytics report puzzles one-based, so puzzle index 0 is reported as "1".
 		int puzzleNumber = currentPuzzle + 1;
@@ -333,7 +333,7 @@ public partial class QuizScript : MonoBehaviour
 		// The previous match is cleared before any new setup or matchmaking starts.
 		QuizScriptNetworking.NetworkingClearTheMatch(false);
 
-		int themeForFlurry = 11 + ((int)currentCategory * TWEETCHANCEPERCENTAGE) + (int)currentTheme;
+		int themeForFlurry = 11 + ((int)currentCategory * QuizLanguage.numTiers) + (int)currentTheme;
 
 		// This puzzleNumber comes from currentPuzzle, not from the pressed button i.
 		int puzzleNumber = currentPuzzle + 1;
