@@ -228,12 +228,11 @@ public partial class QuizScript : MonoBehaviour {
 		public static string ShowChallengeDescription ()
 		{
 			if (currentChallenge.type == ChallengeType.THEME_WINS) {
-				// Row of the theme name in the localised text table: 11 + category *
-				// TWEETCHANCEPERCENTAGE + theme. The category name row is the category value
-				// itself.
-				int blah = 10 + 1 + (int)CurrentChallenge.category * TWEETCHANCEPERCENTAGE + (int)currentChallenge.theme;
-				int catblah = 0 + (int)CurrentChallenge.category;
-				return QuizLanguage.localisedTextArray [(int)currentChallenge.descId, (int)QuizLanguage.languageUsed] + " " + QuizLanguage.localisedTextArray [catblah, (int)QuizLanguage.languageUsed] + ": " + QuizLanguage.localisedTextArray [blah, (int)QuizLanguage.languageUsed];
+				// Row of the theme name in the localised text table: 11 + category * numTiers +
+				// theme. The category name row is the category value itself.
+				int themeNameRow = 10 + 1 + (int)CurrentChallenge.category * QuizLanguage.numTiers + (int)currentChallenge.theme;
+				int categoryNameRow = 0 + (int)CurrentChallenge.category;
+				return QuizLanguage.localisedTextArray [(int)currentChallenge.descId, (int)QuizLanguage.languageUsed] + " " + QuizLanguage.localisedTextArray [categoryNameRow, (int)QuizLanguage.languageUsed] + ": " + QuizLanguage.localisedTextArray [themeNameRow, (int)QuizLanguage.languageUsed];
 			} else {
 				return QuizLanguage.localisedTextArray [(int)currentChallenge.descId, (int)QuizLanguage.languageUsed];
 			}
