@@ -315,7 +315,7 @@ public class QuizAchivements : MonoBehaviour
                     // coins
                     int point = 0; 
                    
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         // For example, 6000 coins meets 1000, 2500 and 5000 but not 15000, so the
                         // level is 3.
@@ -334,7 +334,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // badges      
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Badges_Earned >= achivementPointsNeeded[i][j] )
                         {
@@ -351,7 +351,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // hints       
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Hints_Used >= achivementPointsNeeded[i][j] )
                         {
@@ -368,7 +368,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // level   
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Level >= achivementPointsNeeded[i][j] )
                         {
@@ -385,7 +385,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // puzzles_completed
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Puzzles_Completed >= achivementPointsNeeded[i][j] )
                         {
@@ -402,7 +402,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // daily_puzzles_completed
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Daily_Puzzles_Completed >= achivementPointsNeeded[i][j] )
                         {
@@ -419,7 +419,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // multiplayer_levels        
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Multiplayer_Levels >= achivementPointsNeeded[i][j])
                         {
@@ -436,7 +436,7 @@ public class QuizAchivements : MonoBehaviour
                 {
                     // multiplayer_wins
                     int point = 0;
-                    for (int j = 0; j < (int)ACHIEVEMENTLEVELMAX; j++)
+                    for (int j = 0; j < ACHIEVEMENTLEVELMAX; j++)
                     {
                         if (QuizScript.PlayerData.achivement_Multiplayer_Wins >= achivementPointsNeeded[i][j] )
                         {
@@ -632,7 +632,7 @@ public class QuizAchivements : MonoBehaviour
         {
             // Turns category and claimed tier into a badge offset. For example, Level (3) with 2
             // tiers claimed gives 3 × 6 + 2 = 20 past BADGE_ACHIEVEMENTS_1_COINSEARNED_1.
-            int nextlevel = (int)type * (int)ACHIEVEMENTLEVELMAX + difference;
+            int nextlevel = (int)type * ACHIEVEMENTLEVELMAX + difference;
             QuizScript.Badges badge;
             badge = (QuizScript.Badges)((int)QuizScript.Badges.BADGE_ACHIEVEMENTS_1_COINSEARNED_1 + (int)nextlevel);
             DoRewardAchievementAmount(type, reward, difference + 1, badge);

@@ -448,26 +448,26 @@ public partial class QuizScript : MonoBehaviour
 
 	private void DoAskForVoteUpdate(bool drawUpdate)
 	{
-		float num = (float)Screen.height * 0.1f;
-		float num2 = (float)Screen.width * 0.8f;
-		float num3 = (float)Screen.width * 0.5f;
-		float num4 = (float)Screen.height * 0.5f;
-		float num5 = (float)Screen.width * 0.12f;
+		float num = Screen.height * 0.1f;
+		float num2 = Screen.width * 0.8f;
+		float num3 = Screen.width * 0.5f;
+		float num4 = Screen.height * 0.5f;
+		float num5 = Screen.width * 0.12f;
 		if (drawUpdate)
 		{
 			GUI.color = colourLevel4;
-			GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.2f - num / 2f, num2, num), string.Empty, menuQuestionbar11Style);
+			GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.2f - num / 2f, num2, num), string.Empty, menuQuestionbar11Style);
 			GUI.color = colourLevel2;
-			GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.475f - num4 / 2f, num2, num4), string.Empty, menuQuestionbar11Style);
+			GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.475f - num4 / 2f, num2, num4), string.Empty, menuQuestionbar11Style);
 			switch (currentVoteState)
 			{
 			case voteState.WAITING_FOR_VOTE:
 				GUI.color = colourNormal;
 				questionButtonInvisStyle.fontSize = fontSize2;
 				questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.2f - num / 2f, num2, num), QuizLanguage.localisedTextArray[1136, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.2f - num / 2f, num2, num), QuizLanguage.localisedTextArray[1136, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				questionButtonInvisStyle.alignment = TextAnchor.UpperCenter;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.505f - num4 / 2f, num2, num4), QuizLanguage.localisedTextArray[1137, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.505f - num4 / 2f, num2, num4), QuizLanguage.localisedTextArray[1137, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				GUI.color = colourNormal;
 				// Each check greys only the star right after the rating, so every later draw stays
 				// grey too: stars up to the rating keep the normal colour.
@@ -475,53 +475,53 @@ public partial class QuizScript : MonoBehaviour
 				{
 					GUI.color = colourGreyButton;
 				}
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.2f - num5 * buttonScaleTimer[3] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[3] / 2f, num5 * buttonScaleTimer[3], num5 * buttonScaleTimer[3]), uiPics[37]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.2f - num5 * buttonScaleTimer[3] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[3] / 2f, num5 * buttonScaleTimer[3], num5 * buttonScaleTimer[3]), uiPics[37]);
 				if (starsRated == 1)
 				{
 					GUI.color = colourGreyButton;
 				}
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.35f - num5 * buttonScaleTimer[4] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[4] / 2f, num5 * buttonScaleTimer[4], num5 * buttonScaleTimer[4]), uiPics[37]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.35f - num5 * buttonScaleTimer[4] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[4] / 2f, num5 * buttonScaleTimer[4], num5 * buttonScaleTimer[4]), uiPics[37]);
 				if (starsRated == 2)
 				{
 					GUI.color = colourGreyButton;
 				}
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.5f - num5 * buttonScaleTimer[5] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[5] / 2f, num5 * buttonScaleTimer[5], num5 * buttonScaleTimer[5]), uiPics[37]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.5f - num5 * buttonScaleTimer[5] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[5] / 2f, num5 * buttonScaleTimer[5], num5 * buttonScaleTimer[5]), uiPics[37]);
 				if (starsRated == 3)
 				{
 					GUI.color = colourGreyButton;
 				}
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.65f - num5 * buttonScaleTimer[6] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[6] / 2f, num5 * buttonScaleTimer[6], num5 * buttonScaleTimer[6]), uiPics[37]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.65f - num5 * buttonScaleTimer[6] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[6] / 2f, num5 * buttonScaleTimer[6], num5 * buttonScaleTimer[6]), uiPics[37]);
 				if (starsRated == 4)
 				{
 					GUI.color = colourGreyButton;
 				}
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.8f - num5 * buttonScaleTimer[7] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[7] / 2f, num5 * buttonScaleTimer[7], num5 * buttonScaleTimer[7]), uiPics[37]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.8f - num5 * buttonScaleTimer[7] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[7] / 2f, num5 * buttonScaleTimer[7], num5 * buttonScaleTimer[7]), uiPics[37]);
 				// The submit button is drawn only once a star has been picked, but its click area
 				// below is live even when starsRated is 0.
 				if (starsRated != 0)
 				{
 					GUI.color = colourNormal;
-					GUI.Label(new Rect((float)Screen.width * 0.5f - num3 * buttonScaleTimer[2] / 2f, (float)Screen.height * 0.52f - num * buttonScaleTimer[2] / 2f, num3 * buttonScaleTimer[2], num * buttonScaleTimer[2]), string.Empty, menuQuestionbar11Style);
+					GUI.Label(new Rect(Screen.width * 0.5f - num3 * buttonScaleTimer[2] / 2f, Screen.height * 0.52f - num * buttonScaleTimer[2] / 2f, num3 * buttonScaleTimer[2], num * buttonScaleTimer[2]), string.Empty, menuQuestionbar11Style);
 					FadeText(1, true);
 					questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-					GUI.Label(new Rect((float)Screen.width * 0.5f - num3 / 2f, (float)Screen.height * 0.52f - num / 2f, num3, num), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+					GUI.Label(new Rect(Screen.width * 0.5f - num3 / 2f, Screen.height * 0.52f - num / 2f, num3, num), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				}
 				GUI.color = colourNormal;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num3 * buttonScaleTimer[1] / 2f, (float)Screen.height * 0.62f - num * buttonScaleTimer[1] / 2f, num3 * buttonScaleTimer[1], num * buttonScaleTimer[1]), string.Empty, menuQuestionbar11Style);
+				GUI.Label(new Rect(Screen.width * 0.5f - num3 * buttonScaleTimer[1] / 2f, Screen.height * 0.62f - num * buttonScaleTimer[1] / 2f, num3 * buttonScaleTimer[1], num * buttonScaleTimer[1]), string.Empty, menuQuestionbar11Style);
 				FadeText(1, true);
 				questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num3 / 2f, (float)Screen.height * 0.62f - num / 2f, num3, num), QuizLanguage.localisedTextArray[1139, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - num3 / 2f, Screen.height * 0.62f - num / 2f, num3, num), QuizLanguage.localisedTextArray[1139, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				break;
 			case voteState.VOTED:
 				GUI.color = colourNormal;
 				questionButtonInvisStyle.fontSize = fontSize2;
 				questionButtonInvisStyle.alignment = TextAnchor.MiddleCenter;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.2f - num / 2f, num2, num), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.2f - num / 2f, num2, num), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				questionButtonInvisStyle.alignment = TextAnchor.UpperCenter;
-				GUI.Label(new Rect((float)Screen.width * 0.5f - num2 / 2f, (float)Screen.height * 0.505f - num4 / 2f, num2, num4), QuizLanguage.localisedTextArray[1141, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - num2 / 2f, Screen.height * 0.505f - num4 / 2f, num2, num4), QuizLanguage.localisedTextArray[1141, (int)QuizLanguage.languageUsed], questionButtonInvisStyle);
 				GUI.color = colourNormal;
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.5f - num / 2f, (float)Screen.height * 0.52f - num / 2f, num, num), uiPics[44]);
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.5f - num / 2f, (float)Screen.height * 0.62f - num / 2f, num, num), uiPics[45]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.5f - num / 2f, Screen.height * 0.52f - num / 2f, num, num), uiPics[44]);
+				GUI.DrawTexture(new Rect(Screen.width * 0.5f - num / 2f, Screen.height * 0.62f - num / 2f, num, num), uiPics[45]);
 				break;
 			}
 			ResetButtonStyle(questionButtonInvisStyle, questionButtonInvisStyleInitial);
@@ -533,7 +533,7 @@ public partial class QuizScript : MonoBehaviour
 			case voteState.WAITING_FOR_VOTE:
 				// The draw and input passes must use the same rects and buttonScaleTimer slots, or
 				// what is shown will not line up with what can be clicked.
-				if (GUI.Button(new Rect((float)Screen.width * 0.5f - num3 * buttonScaleTimer[2] / 2f, (float)Screen.height * 0.52f - num * buttonScaleTimer[2] / 2f, num3 * buttonScaleTimer[2], num * buttonScaleTimer[2]), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle))
+				if (GUI.Button(new Rect(Screen.width * 0.5f - num3 * buttonScaleTimer[2] / 2f, Screen.height * 0.52f - num * buttonScaleTimer[2] / 2f, num3 * buttonScaleTimer[2], num * buttonScaleTimer[2]), QuizLanguage.localisedTextArray[1138, (int)QuizLanguage.languageUsed], questionButtonInvisStyle))
 				{
 					PlayMenuClickSound();
 					DoButtonScaleSetup(2, true);
@@ -591,7 +591,7 @@ public partial class QuizScript : MonoBehaviour
 						currentVoteState = voteState.VOTED;
 					}
 				}
-				if (GUI.Button(new Rect((float)Screen.width * 0.5f - num3 * buttonScaleTimer[1] / 2f, (float)Screen.height * 0.62f - num * buttonScaleTimer[1] / 2f, num3 * buttonScaleTimer[1], num * buttonScaleTimer[1]), "No thanks", questionButtonInvisStyle))
+				if (GUI.Button(new Rect(Screen.width * 0.5f - num3 * buttonScaleTimer[1] / 2f, Screen.height * 0.62f - num * buttonScaleTimer[1] / 2f, num3 * buttonScaleTimer[1], num * buttonScaleTimer[1]), "No thanks", questionButtonInvisStyle))
 				{
 					playerdata.haveDoneVote = true;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
@@ -608,32 +608,32 @@ public partial class QuizScript : MonoBehaviour
 					currentVoteState = voteState.VOTED;
 				}
 				// The else-if chain handles at most one star click per GUI event.
-				if (GUI.Button(new Rect((float)Screen.width * 0.2f - num5 * buttonScaleTimer[3] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[3] / 2f, num5 * buttonScaleTimer[3], num5 * buttonScaleTimer[3]), string.Empty, questionButtonInvisStyle))
+				if (GUI.Button(new Rect(Screen.width * 0.2f - num5 * buttonScaleTimer[3] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[3] / 2f, num5 * buttonScaleTimer[3], num5 * buttonScaleTimer[3]), string.Empty, questionButtonInvisStyle))
 				{
 					starsRated = 1;
 					print("star 1 pressed");
 					PlayMenuClickSound();
 					DoButtonScaleSetup(3, true);
 				}
-				else if (GUI.Button(new Rect((float)Screen.width * 0.35f - num5 * buttonScaleTimer[4] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[4] / 2f, num5 * buttonScaleTimer[4], num5 * buttonScaleTimer[4]), string.Empty, questionButtonInvisStyle))
+				else if (GUI.Button(new Rect(Screen.width * 0.35f - num5 * buttonScaleTimer[4] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[4] / 2f, num5 * buttonScaleTimer[4], num5 * buttonScaleTimer[4]), string.Empty, questionButtonInvisStyle))
 				{
 					starsRated = 2;
 					PlayMenuClickSound();
 					DoButtonScaleSetup(4, true);
 				}
-				else if (GUI.Button(new Rect((float)Screen.width * 0.5f - num5 * buttonScaleTimer[5] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[5] / 2f, num5 * buttonScaleTimer[5], num5 * buttonScaleTimer[5]), string.Empty, questionButtonInvisStyle))
+				else if (GUI.Button(new Rect(Screen.width * 0.5f - num5 * buttonScaleTimer[5] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[5] / 2f, num5 * buttonScaleTimer[5], num5 * buttonScaleTimer[5]), string.Empty, questionButtonInvisStyle))
 				{
 					starsRated = 3;
 					PlayMenuClickSound();
 					DoButtonScaleSetup(5, true);
 				}
-				else if (GUI.Button(new Rect((float)Screen.width * 0.65f - num5 * buttonScaleTimer[6] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[6] / 2f, num5 * buttonScaleTimer[6], num5 * buttonScaleTimer[6]), string.Empty, questionButtonInvisStyle))
+				else if (GUI.Button(new Rect(Screen.width * 0.65f - num5 * buttonScaleTimer[6] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[6] / 2f, num5 * buttonScaleTimer[6], num5 * buttonScaleTimer[6]), string.Empty, questionButtonInvisStyle))
 				{
 					starsRated = 4;
 					PlayMenuClickSound();
 					DoButtonScaleSetup(6, true);
 				}
-				else if (GUI.Button(new Rect((float)Screen.width * 0.8f - num5 * buttonScaleTimer[7] / 2f, (float)Screen.height * 0.41f - num5 * buttonScaleTimer[7] / 2f, num5 * buttonScaleTimer[7], num5 * buttonScaleTimer[7]), string.Empty, questionButtonInvisStyle))
+				else if (GUI.Button(new Rect(Screen.width * 0.8f - num5 * buttonScaleTimer[7] / 2f, Screen.height * 0.41f - num5 * buttonScaleTimer[7] / 2f, num5 * buttonScaleTimer[7], num5 * buttonScaleTimer[7]), string.Empty, questionButtonInvisStyle))
 				{
 					starsRated = 5;
 					PlayMenuClickSound();
@@ -641,7 +641,7 @@ public partial class QuizScript : MonoBehaviour
 				}
 				break;
 			case voteState.VOTED:
-				if (GUI.Button(new Rect((float)Screen.width * 0.5f - num / 2f, (float)Screen.height * 0.52f - num / 2f, num, num), "YES", questionButtonInvisStyle))
+				if (GUI.Button(new Rect(Screen.width * 0.5f - num / 2f, Screen.height * 0.52f - num / 2f, num, num), "YES", questionButtonInvisStyle))
 				{
 					EtceteraAndroid.showEmailComposer("feedback@quizgame.example", "Feedback", string.Empty, false);
 					playerdata.haveDoneVote = true;
@@ -652,7 +652,7 @@ public partial class QuizScript : MonoBehaviour
 					dictionary7.Add("Type", "did feedback");
 					FlurryEvents.FlurryLogEvents(FlurryEvents.flurryEventId.VOTE_RateApp.ToString(), dictionary7);
 				}
-				else if (GUI.Button(new Rect((float)Screen.width * 0.5f - num / 2f, (float)Screen.height * 0.62f - num / 2f, num, num), "NO", questionButtonInvisStyle))
+				else if (GUI.Button(new Rect(Screen.width * 0.5f - num / 2f, Screen.height * 0.62f - num / 2f, num, num), "NO", questionButtonInvisStyle))
 				{
 					playerdata.haveDoneVote = true;
 					QuizLoadSave.SaveIndividualUnityPlayerPrefs("vote");
