@@ -26,8 +26,8 @@ public partial class QuizScript : MonoBehaviour {
                 int array = badgeUnlockedBitArray[i];
                 // The shift is arithmetic on a signed int, but only the lowest bit is kept
                 // afterwards, so bit 31 still reads correctly.
-                int shitsup = array >> j;
-                int isBadgePresent = shitsup & 1; // now contains 1 if there is a badge 2^j in position
+                int shifted = array >> j;
+                int isBadgePresent = shifted & 1; // now contains 1 if there is a badge 2^j in position
 
                 if (isBadgePresent == 1)
                 {
@@ -43,8 +43,8 @@ public partial class QuizScript : MonoBehaviour {
             for (int j = 0; j < 32; j++)
             {
                 int array = badgeUnlockedBitArrayBronze[i];
-                int shitsup = array >> j;
-                int isBadgePresent = shitsup & 1; // now contains 1 if there is a badge 2^j in position
+                int shifted = array >> j;
+                int isBadgePresent = shifted & 1; // now contains 1 if there is a badge 2^j in position
 
                 if (isBadgePresent == 1)
                 {
@@ -62,8 +62,8 @@ public partial class QuizScript : MonoBehaviour {
             for (int j = 0; j < 32; j++)
             {
                 int array = badgeUnlockedBitArraySilver[i];
-                int shitsup = array >> j;
-                int isBadgePresent = shitsup & 1; // now contains 1 if there is a badge 2^j in position
+                int shifted = array >> j;
+                int isBadgePresent = shifted & 1; // now contains 1 if there is a badge 2^j in position
 
                 if (isBadgePresent == 1)
                 {
@@ -81,8 +81,8 @@ public partial class QuizScript : MonoBehaviour {
             for (int j = 0; j < 32; j++)
             {
                 int array = badgeUnlockedBitArrayGold[i];
-                int shitsup = array >> j;
-                int isBadgePresent = shitsup & 1; // now contains 1 if there is a badge 2^j in position
+                int shifted = array >> j;
+                int isBadgePresent = shifted & 1; // now contains 1 if there is a badge 2^j in position
 
                 if (isBadgePresent == 1)
                 {
@@ -986,8 +986,8 @@ public partial class QuizScript : MonoBehaviour {
         int j = n % 32;
 
         int array = badgeUnlockedBitArray[i];
-        int shitsup = array >> j;
-        int isBadgePresent = shitsup & 1; // now contains 1 if there is a badge 2^j in position
+        int shifted = array >> j;
+        int isBadgePresent = shifted & 1; // now contains 1 if there is a badge 2^j in position
 
         if (isBadgePresent != 0)
         {
