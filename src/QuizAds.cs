@@ -412,7 +412,7 @@ public class QuizAds : MonoBehaviour {
 
 
 		// Only a completed view is rewarded. vungleStartedAd is cleared on both paths so
-		// VundleStartedAd() goes false once the ad ends.
+		// VungleStartedAd() goes false once the ad ends.
 		if(arg.IsCompletedView)
 		{
 			QuizScript.DebugPrint("I THINK AD WAS COMPLETED", QuizScript.debugprintType.VUNGLE);
@@ -436,7 +436,7 @@ public class QuizAds : MonoBehaviour {
 	{
 	}
 
-	public static bool VundleStartedAd()
+	public static bool VungleStartedAd()
 	{
 		return vungleStartedAd;
 	}

@@ -281,7 +281,7 @@ public partial class QuizScript : MonoBehaviour {
 		TapjoyCustomEventListenerObject.AddComponent<TapjoyCustomEventListener>();
 	}
 
-	void CreateExceteraEventListenerObject()
+	void CreateEtceteraEventListenerObject()
 	{
 		// Keeps the whole root object, and everything parented under it, alive across scene loads.
 		DontDestroyOnLoad(transform.root.gameObject);
@@ -333,7 +333,7 @@ public partial class QuizScript : MonoBehaviour {
 					
 					// The Etcetera listener is created in step 1, before analytics in step 2. It
 					// also pins the root with DontDestroyOnLoad.
-					CreateExceteraEventListenerObject();
+					CreateEtceteraEventListenerObject();
 				}
 				
 				break;
