@@ -407,7 +407,7 @@ public partial class QuizScript : MonoBehaviour
 		}
 		// Each locked puzzle costs 50 coins, so a fully locked theme costs 250 and a fully
 		// unlocked one costs 0.
-		return num * 50;
+		return num * QuizLanguage.PACK_COST_TIER_PURCHASE;
 	}
 
 	private static void UnlockMultiPuzzles(QuizData.Category category, int theme, int cost)
