@@ -48,6 +48,7 @@ public class BootTests
 		{
 			System.IO.File.WriteAllText(game.prefs, "i\tauthenticateSuccess\t0\ni\tauthenticateInit\t1\ni\ttutorialflags\t1048575\ni\ttutorialflags2\t1073741823\n");
 			game.Run("wait 15;tap 240 640;wait 3;show;tap 240 640;wait 3;tap 240 640;wait 3;show;tap 240 432;wait 2;tap 240 240;wait 2;tap 240 136;wait 2;tap 240 176;wait 12;show;tap 240 400;wait 2;show");
+			Assert.True(game.Shown("NOT SIGNED IN", 0));
 			Assert.True(game.Shown("Sign in to get daily puzzles", 0));
 			Assert.Equal("FRONT_PAGE", game.Page(1));
 			Assert.Contains("coins 0 ", game.Shows()[1][1]);
