@@ -18,7 +18,8 @@ public partial class QuizScript : MonoBehaviour
 		float buttonPosOffset = Screen.height * 0.08f;
 
 		// Arms the Twitter post only while no capture is pending, so a capture in progress is not
-		// asked for a second time; initiateSingleImageCapture is cleared so it is armed once per share screen.
+		// asked for a second time; initiateSingleImageCapture is cleared, so the post is armed once
+		// per share screen.
 		if (!QuizTwitter.wantCaptureScreenShot && !wantposttwitterimage && initiateSingleImageCapture)
 		{
 			initiateSingleImageCapture = false;
