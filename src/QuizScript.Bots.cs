@@ -644,7 +644,7 @@ public partial class QuizScript : MonoBehaviour
 					{
 						AutoBotCat ++;
 						// Ten categories (0-9), then the next language. Once the language passes
-						// the last one, AutoBot is turned off.
+						// the last one, AutoBot is turned off and the walk goes on from the first.
 						if(AutoBotCat < 10)
 						{
 							currentAutoBotState = autoBotState.CATEGORY;
@@ -658,7 +658,7 @@ public partial class QuizScript : MonoBehaviour
 							autobotlanguage = autobotlanguage + 1;
 
 							if(autobotlanguage > QuizLanguage.Language.MAX_TEMP-1)
-							{AutoBot = false;}
+							{AutoBot = false; autobotlanguage = QuizLanguage.Language.English;}
 
 							QuizLanguage.languageUsed = autobotlanguage;
 
