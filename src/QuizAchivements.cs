@@ -115,14 +115,6 @@ public class QuizAchivements : MonoBehaviour
     private static float timeSinceLastAchivementSound = 0;
     private static bool[] achievementNews = new bool[(int)achivementType.MAX];
 
-    /// <summary>
-    /// Unity builds MonoBehaviours itself, so the last one created becomes Instance.
-    /// </summary>
-    public QuizAchivements()
-    {
-        instance = this;
-    }
-
     public static QuizAchivements Instance
     {
         get
@@ -200,6 +192,7 @@ public class QuizAchivements : MonoBehaviour
     /// </summary>
     private void Awake()
     {
+        instance = this;
 		if (QuizScript.CanIPrint())
         	print("***********************************************************************************************_");
 

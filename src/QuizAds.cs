@@ -61,17 +61,9 @@ public class QuizAds : MonoBehaviour {
 	static float adPlayTimer = 0f;
 	
 
-	/// <summary>
-	/// The constructor stores the singleton, so Instance points to whichever QuizAds component was
-	/// created most recently.
-	/// </summary>
-	public QuizAds()
-	{
-		instance = this;
-	}
-	
 	void Awake()
 	{
+		instance = this;
 	}
 
 	public static void SetupNewVCAd()

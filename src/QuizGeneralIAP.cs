@@ -100,11 +100,6 @@ public class QuizGeneralIAP : MonoBehaviour
 	private static int currentPurchaseCount = 0;
 	private static float queryInventoryTimer = 0.0f;
 	
-	public QuizGeneralIAP()
-	{
-		instance = this;
-	}
-
 	public static QuizGeneralIAP Instance
 	{
 		get
@@ -189,6 +184,7 @@ public class QuizGeneralIAP : MonoBehaviour
 	// Use this for initialization
 	void Awake () 
 	{
+		instance = this;
 		QuizScript.DebugPrint("*************************************************************************", QuizScript.debugprintType.IAP);
 		QuizScript.DebugPrint("GENERAL IAP AWAKE HAS BEEN HIT", QuizScript.debugprintType.IAP);
 		

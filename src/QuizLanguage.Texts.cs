@@ -9,6 +9,7 @@ public partial class QuizLanguage : MonoBehaviour {
 	/// the last write in this method is the one that stays.
 	/// </summary>
 	void Awake(){
+		instance = this;
 
 
 		// Resources.Load returns null when the path is missing from a Resources folder, with no

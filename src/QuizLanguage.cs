@@ -125,16 +125,9 @@ public partial class QuizLanguage : MonoBehaviour {
     //------------------------------------------------------------
 
 
-    public QuizLanguage()
-    {
-        // Each constructed instance overwrites the previous one, so Instance refers to the most
-        // recently created component.
-        instance = this;
-    }
-
     private static QuizLanguage instance;
     /// <summary>
-    /// Null until a QuizLanguage component has been constructed.
+    /// Null until a QuizLanguage component has woken.
     /// </summary>
     public static QuizLanguage Instance
     {

@@ -92,16 +92,6 @@ public class QuizProfile : MonoBehaviour {
 	};
 	
 	
-	/// <summary>
-	/// The constructor stores this object as the shared instance, so the most recently built
-	/// component replaces any earlier one.
-	/// </summary>
-	public QuizProfile()
-	{
-		instance = this;
-	}
-	
-	
 	//=========PRIVATE
 	private static int authenticationAttempts = 0;
 	public static int AuthenticationAttempts
@@ -186,6 +176,7 @@ public class QuizProfile : MonoBehaviour {
 	
 	// Use this for initialization
 	void Awake () {
+		instance = this;
 	
 		imageLoadState = profileImageLoadState.WAITING;
 		

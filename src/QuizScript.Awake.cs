@@ -692,6 +692,8 @@ public partial class QuizScript : MonoBehaviour {
 	void Awake()
 	{	//time from bootup - doesnt count splash screens
 		bootupTime = Time.realtimeSinceStartup;
+		// Set on waking, not in a constructor: the engine also builds objects it never places.
+		instance = this;
 
 		// Stops the screen from dimming while the game is running.
 		Screen.sleepTimeout=(int)SleepTimeout.NeverSleep;

@@ -68,10 +68,4 @@ public partial class QuizScript : MonoBehaviour {
 	/// </summary>
 	float questionButtonWidth = Screen.width * 0.98f;
 	float questionButtonHeight = Screen.height * 0.07f;
-
-	public QuizScript() {
-		// The shared instance is set in the constructor rather than in Awake, so whichever
-		// QuizScript object was constructed last becomes the instance.
-		instance = this;
-	}
 }

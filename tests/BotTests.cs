@@ -33,12 +33,42 @@ public class BotTests
 	}
 
 	[Fact]
+	public void AutoBotMenuWalkGoesBackToTheFirstLanguageAfterTheLast()
+	{
+		using (Game game = new Game().Veteran())
+		using (InProcess run = new InProcess())
+		{
+			// The menu walk set on the front page at the last puzzle of the last category of French.
+			run.Run(game, "wait 15;tap 240 640;wait 2;tap 240 640;wait 2;tap 240 640;wait 2;wait 30", null, line =>
+			{
+				if (line == "wait 30")
+				{
+					object state = run.Get("QuizScript", "currentAutoBotState");
+					run.Set("QuizScript", "currentAutoBotState", System.Enum.Parse(state.GetType(), "FRONT"));
+					run.Set("QuizScript", "autobotlanguage", System.Enum.ToObject(run.Get("QuizLanguage", "languageUsed").GetType(), 5));
+					run.Set("QuizScript", "AutoBotCat", 9);
+					run.Set("QuizScript", "AutoBotTHeme", 10);
+					run.Set("QuizScript", "AutoBotPuzzle", 4);
+				}
+			});
+			Assert.Equal("English", run.Get("QuizLanguage", "languageUsed").ToString());
+		}
+	}
+
+	[Fact]
 	public void TwitterBotFinishesAPuzzleAndPosts()
 	{
 		using (Game game = new Game().Veteran())
 		using (InProcess run = new InProcess())
 		{
-			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 1;show;wait 5;show;wait 14;show", () => run.Set("QuizScript", "TWEET_AUTOBOT_ON", true));
+			object live = null;
+			run.Run(game, "wait 15;tap 240 640;wait 3;tap 240 640;wait 3;tap 240 640;wait 1;show;wait 5;show;wait 14;show", () =>
+			{
+				run.Set("QuizScript", "TWEET_AUTOBOT_ON", true);
+				// The engine builds a second, unplaced object as it deserialises.
+				live = run.Get("QuizScript", "instance");
+				System.Activator.CreateInstance(live.GetType());
+			});
 			// Off the front page the bot plays a puzzle of a random theme and finishes it.
 			Assert.Equal("PLAY_DOPUZZLE", game.Page(0));
 			Assert.True(game.Shown("Theme Complete", 1));
@@ -47,6 +77,7 @@ public class BotTests
 			// back to the front page for the next theme.
 			string post = ((List<string>)run.Get("Prime31.TwitterCombo", "posts")).Single();
 			Assert.Contains(" | image ", post);
+			Assert.Same(live, run.Get("QuizScript", "instance"));
 		}
 	}
 }
